@@ -1,0 +1,268 @@
+namespace MisaFen.StarBurnX
+{
+    using System;
+    using System.Collections;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// A dual interface lets calls go either through the vtable or through IDispatch, so the order
+    /// of members and their DispIds must both stay as the component defines them.
+    /// </summary>
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsDual), TypeLibType((short) 0x10c0), Guid("CC675E89-B5BA-4E98-AF11-6A6CDE0C91A8")]
+    public interface IAudioBurner : ICdText
+    {
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(6)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        AudioTrack AddFile([In, MarshalAs(UnmanagedType.BStr)] string FileName);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
+        void Burn([In] bool TestBurn);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
+        void Cancel();
+    }
+
+    /// <summary>
+    /// The events source string is a null-terminated list of interface names, which is why it ends
+    /// in two NUL characters; renaming the event interface without updating this string breaks
+    /// event hookup at runtime.
+    /// </summary>
+    [Guid("4FAF7CC2-0139-40B9-8AE1-7BC0624E5AD4"), TypeLibType((short) 2), ComSourceInterfaces("MisaFen.StarBurnX.IDataBurnerEvents\0\0"), ClassInterface(ClassInterfaceType.None), ComImport]
+    public class DataBurnerClass : IDataBurner2, DataBurner, IDataBurnerEvents_Event
+    {
+        /// <summary>
+        /// TypeLibFunc 0x40 marks this member as hidden in the type library; it is exposed here
+        /// only so the class implements the full interface layout.
+        /// </summary>
+        [TypeLibFunc((short) 0x40), DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void IntRemoveFromTree([In] int pVal);
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)]
+        public virtual extern void IntDetach([In] int pVal);
+        [DispId(0x34), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Remove();
+        [DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataFolder AddDirectory([In, MarshalAs(UnmanagedType.BStr)] string DirName);
+        [DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IDataFile AddFile([In, MarshalAs(UnmanagedType.BStr)] string FileName);
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataFolder CreateFolder([In, MarshalAs(UnmanagedType.BStr)] string Name);
+        [DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IDataFile GetFileObject([In, MarshalAs(UnmanagedType.BStr)] string objectPath);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x24)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataFolder AddDirectoryEx([In, MarshalAs(UnmanagedType.BStr)] string DirName, [In, MarshalAs(UnmanagedType.BStr)] string DirNameOnMedia);
+        [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IDataFile AddFileEx([In, MarshalAs(UnmanagedType.BStr)] string FileName, [In, MarshalAs(UnmanagedType.BStr)] string FileNameOnMedia);
+        /// <summary>
+        /// All four text arguments go over as BSTRs; passing null sends a null BSTR, and the shown
+        /// code does not say whether the component accepts that.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x12)]
+        public virtual extern void Burn([In] bool TestBurn, [In, MarshalAs(UnmanagedType.BStr)] string VolumeName, [In, MarshalAs(UnmanagedType.BStr)] string PublisherName, [In, MarshalAs(UnmanagedType.BStr)] string ApplicationName);
+        [DispId(0x13), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Verify();
+        /// <summary>
+        /// The text arguments for the saved image are marshaled as BSTRs, just as they are for
+        /// Burn.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(20)]
+        public virtual extern void SaveImageFile([In, MarshalAs(UnmanagedType.BStr)] string FileName, [In, MarshalAs(UnmanagedType.BStr)] string VolumeName, [In, MarshalAs(UnmanagedType.BStr)] string PublisherName, [In, MarshalAs(UnmanagedType.BStr)] string ApplicationName);
+        [DispId(0x15), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Cancel();
+        /// <summary>
+        /// TrackNumber has no In attribute, but an int passed by value is marshaled in only, so it
+        /// behaves the same as the other parameters.
+        /// </summary>
+        [DispId(0x16), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ImportTrack(int TrackNumber);
+        /// <summary>
+        /// Hidden member; the class must still declare it so its slot lines up with the interface
+        /// layout.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x18), TypeLibFunc((short) 0x40)]
+        public virtual extern void OnBeforeAddDirectory([In] int pVal, [In, MarshalAs(UnmanagedType.BStr)] string pDirName);
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40), DispId(0x19)]
+        public virtual extern bool IntIsTreeBuilt([In] int pKey);
+        [DispId(0x1a), TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void OnEditLockedTree([In] int pKey);
+        [DispId(0x2b), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ImportImage([In, MarshalAs(UnmanagedType.BStr)] string ImageFileName);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x2c)]
+        public virtual extern void SetNWA([In] int pVal);
+        [DispId(0x2d), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void UnlockFileSystem();
+        /// <summary>
+        /// The DateTime is marshaled to an OLE date, which only resolves to whole milliseconds, so
+        /// finer ticks are lost.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x30)]
+        public virtual extern void SetCustomFileDateTime([In] DateTime newDateVal);
+        [DispId(0x31), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CheckFileName([In, MarshalAs(UnmanagedType.BStr)] string FileName, [In] bool isFolder);
+        /// <summary>
+        /// FileName is passed by reference in both directions, so the caller's string is replaced
+        /// by the corrected name when the call returns.
+        /// </summary>
+        [DispId(0x38), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void CorrectFileName([In, Out, MarshalAs(UnmanagedType.BStr)] ref string FileName, [In] bool isFolder);
+    }
+
+    /// <summary>
+    /// ClassInterface None means the class exposes no class interface of its own; every call goes
+    /// through the implemented interfaces.
+    /// </summary>
+    [Guid("3B621B62-9EF3-46C0-A856-B620F0A36056"), ClassInterface(ClassInterfaceType.None), ComImport]
+    public class DataFileClass : IDataFile2, DataFile
+    {
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)]
+        public virtual extern void IntRemoveFromTree([In] int pVal);
+        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(7)]
+        public virtual extern void IntDetach([In] int pVal);
+        [DispId(0x34), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Remove();
+    }
+
+    [Guid("16741A21-280D-481A-BC57-F05E82C2A0F9"), ComImport, ClassInterface(ClassInterfaceType.None)]
+    public class DataFilesClass : IDataFiles, DataFiles, IEnumerable
+    {
+        /// <summary>
+        /// The custom marshaler turns the component's IEnumVARIANT into an IEnumerator, so this
+        /// collection can be walked with foreach; the assembly name must match the CustomMarshalers
+        /// library installed with .NET Framework 4 or the marshaler fails to load at call time.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
+        public virtual extern IEnumerator GetEnumerator();
+        [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Clear();
+        /// <summary>
+        /// Index is passed as a VARIANT, so either a number or a name can be handed over and the
+        /// component decides which one it received.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030002)]
+        public virtual extern void Remove([In, MarshalAs(UnmanagedType.Struct)] object Index);
+    }
+
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("C3CBD658-4406-43D0-ACE3-EFC01AEDF63F")]
+    public class DataFolderClass : IDataFolder, DataFolder
+    {
+        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(6)]
+        public virtual extern void IntRemoveFromTree([In] int pVal);
+        [DispId(7), TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void IntDetach([In] int pVal);
+        [DispId(0x34), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Remove();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataFolder AddDirectory([In, MarshalAs(UnmanagedType.BStr)] string DirName);
+        [DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IDataFile AddFile([In, MarshalAs(UnmanagedType.BStr)] string FileName);
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataFolder CreateFolder([In, MarshalAs(UnmanagedType.BStr)] string Name);
+        [DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IDataFile GetFileObject([In, MarshalAs(UnmanagedType.BStr)] string objectPath);
+        [DispId(0x24), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataFolder AddDirectoryEx([In, MarshalAs(UnmanagedType.BStr)] string DirName, [In, MarshalAs(UnmanagedType.BStr)] string DirNameOnMedia);
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x25)]
+        public virtual extern IDataFile AddFileEx([In, MarshalAs(UnmanagedType.BStr)] string FileName, [In, MarshalAs(UnmanagedType.BStr)] string FileNameOnMedia);
+    }
+
+    /// <summary>
+    /// Events for erase progress are wired through the named source interface; the double NUL
+    /// terminator closes the interface name list and must be kept.
+    /// </summary>
+    [TypeLibType((short) 2), ComSourceInterfaces("MisaFen.StarBurnX.IDiscEraserEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("176FF4B4-BACF-49C6-896E-68390D429FA1"), ComImport]
+    public class DiscEraserClass : IDiscEraser, DiscEraser, IDiscEraserEvents_Event
+    {
+        [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Erase([In] bool FullErase);
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Cancel();
+        [DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void EraseLastSession();
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void UncloseLastSession();
+    }
+
+    [Guid("DE9B465F-0405-41B9-8C20-B6F0CACCC713"), ComImport, ClassInterface(ClassInterfaceType.None)]
+    public class DiscInfoClass : IDiscInfo, DiscInfo
+    {
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Refresh();
+    }
+
+    [Guid("F750BC9F-72CE-45C6-9D1F-BFEFB0765918"), ComImport, ClassInterface(ClassInterfaceType.None)]
+    public class DriveClass : IDrive, Drive
+    {
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Load();
+        [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Eject();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
+        public virtual extern void LockTray();
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void UnlockTray();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(12)]
+        public virtual extern void Refresh();
+    }
+
+    [Guid("996C8DFD-8CE6-43B2-9414-CB6132485363"), ClassInterface(ClassInterfaceType.None), ComImport]
+    public class DriveInfoClass : IDriveInfo, DriveInfo
+    {
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(14)]
+        public virtual extern void Refresh();
+    }
+
+    [Guid("7169A231-64EC-4702-98AB-05ABB6D882A9"), ComImport, ClassInterface(ClassInterfaceType.None)]
+    public class DriveSpeedsClass : IDriveSpeeds, DriveSpeeds, IEnumerable
+    {
+        /// <summary>
+        /// As with the data file collection, foreach over drive speeds depends on the
+        /// IEnumVARIANT-to-IEnumerator marshaler; elements arrive boxed as object and need casting
+        /// by the caller.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern IEnumerator GetEnumerator();
+    }
+
+    [ComImport, Guid("B18F879A-A925-4F25-9520-46B1CC6FAA69"), ClassInterface(ClassInterfaceType.None)]
+    public class DrivesClass : IDrives, Drives, IEnumerable
+    {
+        /// <summary>
+        /// foreach over drives goes through the same enumerator marshaler; each element comes back
+        /// as an object and needs casting to the drive interface.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
+        public virtual extern IEnumerator GetEnumerator();
+    }
+
+    /// <summary>
+    /// Grab events come from the named source interface; keep its name in step with the events
+    /// interface declaration, including the trailing NUL pair.
+    /// </summary>
+    [Guid("1E5E3435-8F73-417E-A57D-293A0A3AFC94"), TypeLibType((short) 2), ComSourceInterfaces("MisaFen.StarBurnX.IGrabberEvents\0\0"), ClassInterface(ClassInterfaceType.None), ComImport]
+    public class GrabberClass : IGrabber, Grabber, IGrabberEvents_Event
+    {
+        [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GrabTrackAsData([In] int nTrackNumber, [In, MarshalAs(UnmanagedType.BStr)] string FileName);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+        public virtual extern void GrabTrackAsAudio([In] int nTrackNumber, [In, MarshalAs(UnmanagedType.BStr)] string FileName);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
+        public virtual extern void GrabDisc([In, MarshalAs(UnmanagedType.BStr)] string FileName);
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Cancel();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(11)]
+        public virtual extern void GrabDVDVideoDisc([In, MarshalAs(UnmanagedType.BStr)] string FileName);
+    }
+}

@@ -1,0 +1,28 @@
+namespace MisaFen.StarBurnX {
+    using System;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    /// new DiscInfo() maps to DiscInfoClass; both share one GUID.
+    /// </summary>
+    [ComImport()]
+    [CoClass(typeof(DiscInfoClass))]
+    [Guid("DE9B465F-0405-41B9-8C20-B6F0CACCC713")]
+    public interface DiscInfo : IDiscInfo {
+    }
+
+    [ComImport()]
+    [Guid("DE9B465F-0405-41B9-8C20-B6F0CACCC713")]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class DiscInfoClass : IDiscInfo, DiscInfo {
+        /// <summary>
+        /// DispId 6 must match the type library.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(6)]
+        public virtual extern void Refresh();
+    }
+}

@@ -1,0 +1,842 @@
+namespace MisaFen.StarBurnX {
+    using System;
+    using System.Collections;
+    using System.Runtime.InteropServices;
+    
+    
+    internal sealed partial class IUDFDataBurnerEvents_EventProvider : MisaFen.StarBurnX.IUDFDataBurnerEvents_Event, System.IDisposable {
+        
+        /// <summary>
+        /// This provider maps .NET event subscriptions onto COM connection-point advises on the
+        /// container passed to the constructor. Each added handler gets its own sink helper and
+        /// cookie, and all of them are kept in m_aEventSinkHelpers. Every add and remove runs under
+        /// a lock on this instance.
+        /// </summary>
+        private System.Runtime.InteropServices.UCOMIConnectionPointContainer m_ConnectionPointContainer;
+
+        /// <summary>
+        /// Null until the first handler is added. It is set back to null, together with
+        /// m_ConnectionPoint, when the last helper is removed.
+        /// </summary>
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+
+        /// <summary>
+        /// A null value here makes the next add accessor run Init again.
+        /// </summary>
+        private System.Runtime.InteropServices.UCOMIConnectionPoint m_ConnectionPoint;
+
+        /// <summary>
+        /// The connection point is looked up only when the first handler is added, so constructing
+        /// the provider makes no call on the container.
+        /// </summary>
+        private void Init() {
+            System.Runtime.InteropServices.UCOMIConnectionPoint tempConnectionPoint = null;
+            // This is passed by reference as the id of the connection point to look up in the
+            // container.
+            System.Guid tempConnectionPointGuid = new System.Guid(new byte[] {
+                        224,
+                        253,
+                        121,
+                        10,
+                        255,
+                        108,
+                        224,
+                        66,
+                        159,
+                        117,
+                        73,
+                        178,
+                        25,
+                        172,
+                        23,
+                        228});
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tempConnectionPointGuid, out tempConnectionPoint);
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tempConnectionPoint));
+            // Each Init starts a new list, so helpers advised on an earlier connection point never
+            // share a list with the new one.
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+
+        public event MisaFen.StarBurnX.IUDFDataBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun {
+            add {
+                // Add, remove and Init all run under this same lock. Two threads therefore cannot
+                // both see a null connection point and both open it.
+                System.Threading.Monitor.Enter(this);
+                try {
+                    if ((this.m_ConnectionPoint == null)) {
+                        // This runs for the first handler, and for the first handler added after
+                        // the last one was removed.
+                        this.Init();
+                    }
+                    // There is one helper per handler, and only the delegate for this event is set
+                    // on it. The helper's other methods do nothing because their delegates stay
+                    // null.
+                    MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = new MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper();
+                    int tempCookie = 0;
+                    // Advise runs before the delegate is stored and the helper is listed. If
+                    // Advise throws, nothing is added to the list.
+                    this.m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
+                    // The cookie is stored so that remove can Unadvise exactly this helper.
+                    tempSinkHelper.m_dwCookie = tempCookie;
+                    tempSinkHelper.m_OnBufferUnderrunDelegate = value;
+                    // Adding the same handler twice creates two helpers and two advises, so it is
+                    // called twice for each event.
+                    this.m_aEventSinkHelpers.Add(tempSinkHelper);
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            // This unsubscribes the first helper whose OnBufferUnderrun delegate equals value.
+            // Helpers made for other events of this provider are skipped, because their slot for
+            // this event is null.
+            remove {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    int tempIndex = 0;
+                    // Count is read before the removal, so tempCount <= 1 below means this helper
+                    // was the only one in the list. For example, with one handler of any event
+                    // subscribed, tempCount is 1 and the list is empty after RemoveAt.
+                    int tempCount = this.m_aEventSinkHelpers.Count;
+                    while ((tempIndex < tempCount)) {
+                        MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = ((MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
+                        // A delegate built again from the same target and method compares equal,
+                        // so it removes the original. A null value matches no helper, and the call
+                        // then changes nothing.
+                        if (((tempSinkHelper.m_OnBufferUnderrunDelegate != null) 
+                                    && tempSinkHelper.m_OnBufferUnderrunDelegate.Equals(value) == true)) {
+                            // The helper leaves the list before Unadvise is called, so it is no
+                            // longer listed even if Unadvise throws.
+                            this.m_aEventSinkHelpers.RemoveAt(tempIndex);
+                            this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                            // When the last subscription of any event is gone, the connection
+                            // point is released and both fields are cleared. The next add then
+                            // calls Init again.
+                            if ((tempCount <= 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            // Only one helper is removed per call, so a handler added twice needs
+                            // two removes.
+                            break;
+                        }
+                        tempIndex = (tempIndex + 1);
+                    }
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This follows the same add and remove rules as OnBufferUnderrun, keyed on the
+        /// OnCloseSessionEnd slot.
+        /// </summary>
+        public event MisaFen.StarBurnX.IUDFDataBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd {
+            add {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = new MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper();
+                    int tempCookie = 0;
+                    this.m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
+                    tempSinkHelper.m_dwCookie = tempCookie;
+                    tempSinkHelper.m_OnCloseSessionEndDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tempSinkHelper);
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    int tempIndex = 0;
+                    // The count is taken before removal; a value of 1 means this is the last
+                    // helper across all events.
+                    int tempCount = this.m_aEventSinkHelpers.Count;
+                    while ((tempIndex < tempCount)) {
+                        MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = ((MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
+                        if (((tempSinkHelper.m_OnCloseSessionEndDelegate != null) 
+                                    && tempSinkHelper.m_OnCloseSessionEndDelegate.Equals(value) == true)) {
+                            this.m_aEventSinkHelpers.RemoveAt(tempIndex);
+                            this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                            if ((tempCount <= 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                        tempIndex = (tempIndex + 1);
+                    }
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This follows the same rules as OnBufferUnderrun, keyed on the OnCloseSessionBegin slot.
+        /// </summary>
+        public event MisaFen.StarBurnX.IUDFDataBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin {
+            add {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = new MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper();
+                    int tempCookie = 0;
+                    this.m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
+                    tempSinkHelper.m_dwCookie = tempCookie;
+                    tempSinkHelper.m_OnCloseSessionBeginDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tempSinkHelper);
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    int tempIndex = 0;
+                    int tempCount = this.m_aEventSinkHelpers.Count;
+                    while ((tempIndex < tempCount)) {
+                        MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = ((MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
+                        if (((tempSinkHelper.m_OnCloseSessionBeginDelegate != null) 
+                                    && tempSinkHelper.m_OnCloseSessionBeginDelegate.Equals(value) == true)) {
+                            this.m_aEventSinkHelpers.RemoveAt(tempIndex);
+                            this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                            if ((tempCount <= 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                        tempIndex = (tempIndex + 1);
+                    }
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This follows the same rules as OnBufferUnderrun, keyed on the OnVerify slot.
+        /// </summary>
+        public event MisaFen.StarBurnX.IUDFDataBurnerEvents_OnVerifyEventHandler OnVerify {
+            add {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = new MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper();
+                    int tempCookie = 0;
+                    this.m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
+                    tempSinkHelper.m_dwCookie = tempCookie;
+                    tempSinkHelper.m_OnVerifyDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tempSinkHelper);
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    int tempIndex = 0;
+                    int tempCount = this.m_aEventSinkHelpers.Count;
+                    while ((tempIndex < tempCount)) {
+                        MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = ((MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
+                        if (((tempSinkHelper.m_OnVerifyDelegate != null) 
+                                    && tempSinkHelper.m_OnVerifyDelegate.Equals(value) == true)) {
+                            this.m_aEventSinkHelpers.RemoveAt(tempIndex);
+                            this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                            if ((tempCount <= 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                        tempIndex = (tempIndex + 1);
+                    }
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This follows the same rules as OnBufferUnderrun, keyed on the OnTestWriteDisabled slot.
+        /// </summary>
+        public event MisaFen.StarBurnX.IUDFDataBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled {
+            add {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = new MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper();
+                    int tempCookie = 0;
+                    this.m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
+                    tempSinkHelper.m_dwCookie = tempCookie;
+                    tempSinkHelper.m_OnTestWriteDisabledDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tempSinkHelper);
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    int tempIndex = 0;
+                    int tempCount = this.m_aEventSinkHelpers.Count;
+                    while ((tempIndex < tempCount)) {
+                        MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = ((MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
+                        if (((tempSinkHelper.m_OnTestWriteDisabledDelegate != null) 
+                                    && tempSinkHelper.m_OnTestWriteDisabledDelegate.Equals(value) == true)) {
+                            this.m_aEventSinkHelpers.RemoveAt(tempIndex);
+                            this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                            if ((tempCount <= 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                        tempIndex = (tempIndex + 1);
+                    }
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This follows the same rules as OnBufferUnderrun, keyed on the OnNameCollision slot.
+        /// </summary>
+        public event MisaFen.StarBurnX.IUDFDataBurnerEvents_OnNameCollisionEventHandler OnNameCollision {
+            add {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = new MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper();
+                    int tempCookie = 0;
+                    this.m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
+                    tempSinkHelper.m_dwCookie = tempCookie;
+                    tempSinkHelper.m_OnNameCollisionDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tempSinkHelper);
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    int tempIndex = 0;
+                    int tempCount = this.m_aEventSinkHelpers.Count;
+                    while ((tempIndex < tempCount)) {
+                        MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = ((MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
+                        if (((tempSinkHelper.m_OnNameCollisionDelegate != null) 
+                                    && tempSinkHelper.m_OnNameCollisionDelegate.Equals(value) == true)) {
+                            this.m_aEventSinkHelpers.RemoveAt(tempIndex);
+                            this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                            if ((tempCount <= 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                        tempIndex = (tempIndex + 1);
+                    }
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This follows the same rules as OnBufferUnderrun, keyed on the OnBuffer slot.
+        /// </summary>
+        public event MisaFen.StarBurnX.IUDFDataBurnerEvents_OnBufferEventHandler OnBuffer {
+            add {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = new MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper();
+                    int tempCookie = 0;
+                    this.m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
+                    tempSinkHelper.m_dwCookie = tempCookie;
+                    tempSinkHelper.m_OnBufferDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tempSinkHelper);
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    int tempIndex = 0;
+                    int tempCount = this.m_aEventSinkHelpers.Count;
+                    while ((tempIndex < tempCount)) {
+                        MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = ((MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
+                        if (((tempSinkHelper.m_OnBufferDelegate != null) 
+                                    && tempSinkHelper.m_OnBufferDelegate.Equals(value) == true)) {
+                            this.m_aEventSinkHelpers.RemoveAt(tempIndex);
+                            this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                            if ((tempCount <= 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                        tempIndex = (tempIndex + 1);
+                    }
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This follows the same rules as OnBufferUnderrun, keyed on the OnProgress slot.
+        /// </summary>
+        public event MisaFen.StarBurnX.IUDFDataBurnerEvents_OnProgressEventHandler OnProgress {
+            add {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = new MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper();
+                    int tempCookie = 0;
+                    this.m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
+                    tempSinkHelper.m_dwCookie = tempCookie;
+                    tempSinkHelper.m_OnProgressDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tempSinkHelper);
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    int tempIndex = 0;
+                    int tempCount = this.m_aEventSinkHelpers.Count;
+                    while ((tempIndex < tempCount)) {
+                        MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper tempSinkHelper = ((MisaFen.StarBurnX.IUDFDataBurnerEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
+                        if (((tempSinkHelper.m_OnProgressDelegate != null) 
+                                    && tempSinkHelper.m_OnProgressDelegate.Equals(value) == true)) {
+                            this.m_aEventSinkHelpers.RemoveAt(tempIndex);
+                            this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                            if ((tempCount <= 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                        tempIndex = (tempIndex + 1);
+                    }
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The cast fails here if the object is not a connection point container. No other call is
+        /// made on it until the first handler is added.
+        /// </summary>
+        public IUDFDataBurnerEvents_EventProvider(object connectionPointContainer) {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(connectionPointContainer));
+        }
+
+        public void Dispose() {
+            this.Cleanup();
+            // Cleanup runs first. After an explicit Dispose the instance is then taken off the
+            // finalization queue.
+            System.GC.SuppressFinalize(this);
+        }
+    }
+
+    /// <summary>
+    /// With no class interface, COM sees only the implemented event interface on this sink. Each
+    /// method forwards only when its delegate is set. A helper made for one event therefore ignores
+    /// calls for the others.
+    /// </summary>
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
+    public sealed class IGrabberEvents_SinkHelper : MisaFen.StarBurnX.IGrabberEvents {
+        
+        /// <summary>
+        /// The provider sets at most one of these three delegates on a given helper.
+        /// </summary>
+        public MisaFen.StarBurnX.IGrabberEvents_OnBadBlockHitEventHandler m_OnBadBlockHitDelegate;
+
+        public MisaFen.StarBurnX.IGrabberEvents_OnFileCompressingProgressEventHandler m_OnFileCompressingProgressDelegate;
+
+        public MisaFen.StarBurnX.IGrabberEvents_OnProgressEventHandler m_OnProgressDelegate;
+
+        /// <summary>
+        /// This holds the Advise cookie. It is 0 until the provider stores the value Advise
+        /// returned.
+        /// </summary>
+        public int m_dwCookie;
+        
+        /// <summary>
+        /// The arguments are passed to the handler unchanged; this class gives no meaning or range
+        /// to sector or value.
+        /// </summary>
+        public void OnBadBlockHit(int sector, int value) {
+            if (this.m_OnBadBlockHitDelegate != null) {
+                this.m_OnBadBlockHitDelegate(sector, value);
+            }
+        }
+
+        public void OnFileCompressingProgress(int progress) {
+            if (this.m_OnFileCompressingProgressDelegate != null) {
+                this.m_OnFileCompressingProgressDelegate(progress);
+            }
+        }
+
+        public void OnProgress(int part, int progress) {
+            if (this.m_OnProgressDelegate != null) {
+                this.m_OnProgressDelegate(part, progress);
+            }
+        }
+
+        /// <summary>
+        /// The constructor is internal, so only providers in this assembly create helpers. All
+        /// delegates start null, so a new helper forwards nothing until one is set.
+        /// </summary>
+        internal IGrabberEvents_SinkHelper() {
+            this.m_dwCookie = 0;
+            this.m_OnBadBlockHitDelegate = null;
+            this.m_OnFileCompressingProgressDelegate = null;
+            this.m_OnProgressDelegate = null;
+        }
+    }
+
+    internal sealed partial class IGrabberEvents_EventProvider : MisaFen.StarBurnX.IGrabberEvents_Event, System.IDisposable {
+        
+        /// <summary>
+        /// This applies the same provider pattern to the grabber events. It keeps one helper and
+        /// cookie per handler, opens the connection point on the first add, and releases it when
+        /// the last helper is removed.
+        /// </summary>
+        private System.Runtime.InteropServices.UCOMIConnectionPointContainer m_ConnectionPointContainer;
+
+        /// <summary>
+        /// This is null before the first add and after the last remove.
+        /// </summary>
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+
+        private System.Runtime.InteropServices.UCOMIConnectionPoint m_ConnectionPoint;
+
+        /// <summary>
+        /// The connection point is found lazily, under the caller's lock, and the helper list is
+        /// created with it.
+        /// </summary>
+        private void Init() {
+            System.Runtime.InteropServices.UCOMIConnectionPoint tempConnectionPoint = null;
+            // This is passed by reference as the id of the connection point to look up in the
+            // container.
+            System.Guid tempConnectionPointGuid = new System.Guid(new byte[] {
+                        153,
+                        255,
+                        194,
+                        196,
+                        189,
+                        134,
+                        67,
+                        67,
+                        149,
+                        130,
+                        76,
+                        54,
+                        239,
+                        52,
+                        177,
+                        134});
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tempConnectionPointGuid, out tempConnectionPoint);
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tempConnectionPoint));
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+
+        public event MisaFen.StarBurnX.IGrabberEvents_OnBadBlockHitEventHandler OnBadBlockHit {
+            add {
+                // The same instance lock guards Init, add and remove for all three grabber events.
+                System.Threading.Monitor.Enter(this);
+                try {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    MisaFen.StarBurnX.IGrabberEvents_SinkHelper tempSinkHelper = new MisaFen.StarBurnX.IGrabberEvents_SinkHelper();
+                    int tempCookie = 0;
+                    // Advise comes before the helper is listed, so a failed Advise leaves the list
+                    // unchanged.
+                    this.m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
+                    tempSinkHelper.m_dwCookie = tempCookie;
+                    tempSinkHelper.m_OnBadBlockHitDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tempSinkHelper);
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    int tempIndex = 0;
+                    // Read before RemoveAt, so tempCount <= 1 means this helper was the last one.
+                    int tempCount = this.m_aEventSinkHelpers.Count;
+                    while ((tempIndex < tempCount)) {
+                        MisaFen.StarBurnX.IGrabberEvents_SinkHelper tempSinkHelper = ((MisaFen.StarBurnX.IGrabberEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
+                        if (((tempSinkHelper.m_OnBadBlockHitDelegate != null) 
+                                    && tempSinkHelper.m_OnBadBlockHitDelegate.Equals(value) == true)) {
+                            this.m_aEventSinkHelpers.RemoveAt(tempIndex);
+                            this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                            // Releasing and nulling both fields sends the next add back through
+                            // Init.
+                            if ((tempCount <= 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                        tempIndex = (tempIndex + 1);
+                    }
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This follows the same rules as OnBadBlockHit, keyed on the OnFileCompressingProgress
+        /// slot.
+        /// </summary>
+        public event MisaFen.StarBurnX.IGrabberEvents_OnFileCompressingProgressEventHandler OnFileCompressingProgress {
+            add {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    MisaFen.StarBurnX.IGrabberEvents_SinkHelper tempSinkHelper = new MisaFen.StarBurnX.IGrabberEvents_SinkHelper();
+                    int tempCookie = 0;
+                    this.m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
+                    tempSinkHelper.m_dwCookie = tempCookie;
+                    tempSinkHelper.m_OnFileCompressingProgressDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tempSinkHelper);
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    int tempIndex = 0;
+                    int tempCount = this.m_aEventSinkHelpers.Count;
+                    while ((tempIndex < tempCount)) {
+                        MisaFen.StarBurnX.IGrabberEvents_SinkHelper tempSinkHelper = ((MisaFen.StarBurnX.IGrabberEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
+                        if (((tempSinkHelper.m_OnFileCompressingProgressDelegate != null) 
+                                    && tempSinkHelper.m_OnFileCompressingProgressDelegate.Equals(value) == true)) {
+                            this.m_aEventSinkHelpers.RemoveAt(tempIndex);
+                            this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                            if ((tempCount <= 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                        tempIndex = (tempIndex + 1);
+                    }
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This follows the same rules as OnBadBlockHit, keyed on the OnProgress slot.
+        /// </summary>
+        public event MisaFen.StarBurnX.IGrabberEvents_OnProgressEventHandler OnProgress {
+            add {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    MisaFen.StarBurnX.IGrabberEvents_SinkHelper tempSinkHelper = new MisaFen.StarBurnX.IGrabberEvents_SinkHelper();
+                    int tempCookie = 0;
+                    this.m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
+                    tempSinkHelper.m_dwCookie = tempCookie;
+                    tempSinkHelper.m_OnProgressDelegate = value;
+                    this.m_aEventSinkHelpers.Add(tempSinkHelper);
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove {
+                System.Threading.Monitor.Enter(this);
+                try {
+                    int tempIndex = 0;
+                    int tempCount = this.m_aEventSinkHelpers.Count;
+                    while ((tempIndex < tempCount)) {
+                        MisaFen.StarBurnX.IGrabberEvents_SinkHelper tempSinkHelper = ((MisaFen.StarBurnX.IGrabberEvents_SinkHelper)(this.m_aEventSinkHelpers[tempIndex]));
+                        if (((tempSinkHelper.m_OnProgressDelegate != null) 
+                                    && tempSinkHelper.m_OnProgressDelegate.Equals(value) == true)) {
+                            this.m_aEventSinkHelpers.RemoveAt(tempIndex);
+                            this.m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                            if ((tempCount <= 1)) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                        tempIndex = (tempIndex + 1);
+                    }
+                }
+                finally {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Only the cast happens here. The connection point is looked up on the first add.
+        /// </summary>
+        public IGrabberEvents_EventProvider(object connectionPointContainer) {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(connectionPointContainer));
+        }
+
+        /// <summary>
+        /// Cleanup runs before the instance is taken off the finalization queue.
+        /// </summary>
+        public void Dispose() {
+            this.Cleanup();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+
+    /// <summary>
+    /// This is the sink for DVD-video burner events, with one delegate slot per event. The provider
+    /// that creates it sets one slot per helper, and calls for unset slots do nothing.
+    /// </summary>
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
+    public sealed class IDvdVideoBurnerEvents_SinkHelper : MisaFen.StarBurnX.IDvdVideoBurnerEvents {
+        
+        public MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnVerifyEventHandler m_OnVerifyDelegate;
+
+        public MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnCloseSessionEndEventHandler m_OnCloseSessionEndDelegate;
+
+        public MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnCloseSessionBeginEventHandler m_OnCloseSessionBeginDelegate;
+
+        public MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnPaddingEventHandler m_OnPaddingDelegate;
+
+        public MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnTestWriteDisabledEventHandler m_OnTestWriteDisabledDelegate;
+
+        public MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnBufferEventHandler m_OnBufferDelegate;
+
+        public MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnProgressEventHandler m_OnProgressDelegate;
+
+        /// <summary>
+        /// This holds the Advise cookie. It is 0 until it is assigned after Advise.
+        /// </summary>
+        public int m_dwCookie;
+        
+        public void OnVerify(int part, int progress) {
+            if (this.m_OnVerifyDelegate != null) {
+                this.m_OnVerifyDelegate(part, progress);
+            }
+        }
+
+        public void OnCloseSessionEnd() {
+            if (this.m_OnCloseSessionEndDelegate != null) {
+                this.m_OnCloseSessionEndDelegate();
+            }
+        }
+
+        public void OnCloseSessionBegin() {
+            if (this.m_OnCloseSessionBeginDelegate != null) {
+                this.m_OnCloseSessionBeginDelegate();
+            }
+        }
+
+        public void OnPadding(int part, int progress) {
+            if (this.m_OnPaddingDelegate != null) {
+                this.m_OnPaddingDelegate(part, progress);
+            }
+        }
+
+        /// <summary>
+        /// Because of ref, a handler can change testWriteDisabled and the new value goes back to
+        /// the caller. With no handler set, the value is returned unchanged.
+        /// </summary>
+        public void OnTestWriteDisabled(ref bool testWriteDisabled) {
+            if (this.m_OnTestWriteDisabledDelegate != null) {
+                this.m_OnTestWriteDisabledDelegate(ref testWriteDisabled);
+            }
+        }
+
+        public void OnBuffer(int filePos) {
+            if (this.m_OnBufferDelegate != null) {
+                this.m_OnBufferDelegate(filePos);
+            }
+        }
+
+        public void OnProgress(int part, int progress) {
+            if (this.m_OnProgressDelegate != null) {
+                this.m_OnProgressDelegate(part, progress);
+            }
+        }
+
+        /// <summary>
+        /// Internal, so only code in this assembly creates helpers. Every slot starts null, so
+        /// nothing is forwarded until a delegate is assigned.
+        /// </summary>
+        internal IDvdVideoBurnerEvents_SinkHelper() {
+            this.m_dwCookie = 0;
+            this.m_OnVerifyDelegate = null;
+            this.m_OnCloseSessionEndDelegate = null;
+            this.m_OnCloseSessionBeginDelegate = null;
+            this.m_OnPaddingDelegate = null;
+            this.m_OnTestWriteDisabledDelegate = null;
+            this.m_OnBufferDelegate = null;
+            this.m_OnProgressDelegate = null;
+        }
+    }
+}
