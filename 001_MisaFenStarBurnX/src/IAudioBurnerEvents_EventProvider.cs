@@ -4,128 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace MisaFen.StarBurnX
 {
-	/// <summary>
-	/// The provider creates one sink per subscribed handler and sets exactly one delegate field on
-	/// it. Each sink therefore forwards a single notification kind, and the notifications whose
-	/// fields are still null do nothing.
-	/// </summary>
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
-	[ClassInterface(ClassInterfaceType.None)]
-	public sealed class IAudioBurnerEvents_SinkHelper:IAudioBurnerEvents
-	{
-		public IAudioBurnerEvents_OnProgressEventHandler m_OnProgressDelegate;
-		public IAudioBurnerEvents_OnBufferEventHandler m_OnBufferDelegate;
-		public IAudioBurnerEvents_OnTestWriteDisabledEventHandler m_OnTestWriteDisabledDelegate;
-		public IAudioBurnerEvents_OnCloseSessionBeginEventHandler m_OnCloseSessionBeginDelegate;
-		public IAudioBurnerEvents_OnCloseSessionEndEventHandler m_OnCloseSessionEndDelegate;
-		public IAudioBurnerEvents_OnBufferUnderrunEventHandler m_OnBufferUnderrunDelegate;
-		public IAudioBurnerEvents_OnTrackWriteBeginEventHandler m_OnTrackWriteBeginDelegate;
-		/// <summary>
-		/// Cookie returned by Advise for this sink. Unadvise needs it to detach exactly this sink
-		/// and no other. It stays zero until Advise has succeeded.
-		/// </summary>
-		public int m_dwCookie;
-
-		public void OnProgress(
-			int nCurrentTrack,
-			int nCurrentSecond)
-		{
-			if(m_OnProgressDelegate!=null)
-			{
-				m_OnProgressDelegate(
-					nCurrentTrack,
-					nCurrentSecond);
-			}
-			return;
-		}
-
-		public void OnBuffer(
-			int nProcent)
-		{
-			if(m_OnBufferDelegate!=null)
-			{
-				m_OnBufferDelegate(nProcent);
-			}
-			return;
-		}
-
-		/// <summary>
-		/// The flag is passed by reference, so a value the handler assigns goes back to the
-		/// component. With no handler set, it returns unchanged.
-		/// </summary>
-		public void OnTestWriteDisabled(
-			ref Boolean bDisable)
-		{
-			if(m_OnTestWriteDisabledDelegate!=null)
-			{
-				m_OnTestWriteDisabledDelegate(ref bDisable);
-			}
-			return;
-		}
-
-		public void OnCloseSessionBegin()
-		{
-			if(m_OnCloseSessionBeginDelegate!=null)
-			{
-				m_OnCloseSessionBeginDelegate();
-			}
-			return;
-		}
-
-		public void OnCloseSessionEnd()
-		{
-			if(m_OnCloseSessionEndDelegate!=null)
-			{
-				m_OnCloseSessionEndDelegate();
-			}
-			return;
-		}
-
-		public void OnBufferUnderrun()
-		{
-			if(m_OnBufferUnderrunDelegate!=null)
-			{
-				m_OnBufferUnderrunDelegate();
-			}
-			return;
-		}
-
-		public void OnTrackWriteBegin(
-			int nPercentsPerTrack,
-			int nTrackNumber,
-			int nTracksToWrite,
-			int nStartSectorInMedia,
-			int nStartSecondInTrack)
-		{
-			if(m_OnTrackWriteBeginDelegate!=null)
-			{
-				m_OnTrackWriteBeginDelegate(
-					nPercentsPerTrack,
-					nTrackNumber,
-					nTracksToWrite,
-					nStartSectorInMedia,
-					nStartSecondInTrack);
-			}
-			return;
-		}
-
-		/// <summary>
-		/// Internal so that only the event provider creates sinks. It fills in the cookie and one
-		/// delegate right after Advise.
-		/// </summary>
-		internal IAudioBurnerEvents_SinkHelper()
-		{
-			m_dwCookie=0;
-			m_OnProgressDelegate=null;
-			m_OnBufferDelegate=null;
-			m_OnTestWriteDisabledDelegate=null;
-			m_OnCloseSessionBeginDelegate=null;
-			m_OnCloseSessionEndDelegate=null;
-			m_OnBufferUnderrunDelegate=null;
-			m_OnTrackWriteBeginDelegate=null;
-			return;
-		}
-	}
 
 	internal sealed partial class IAudioBurnerEvents_EventProvider:
 		IAudioBurnerEvents_Event,
@@ -549,9 +427,9 @@ namespace MisaFen.StarBurnX
 
 		public void Dispose()
 		{
-			// Finalize does the cleanup now, and SuppressFinalize stops the garbage collector from
+			// Cleanup unadvises the sinks now, and SuppressFinalize stops the garbage collector from
 			// running it a second time.
-			Finalize();
+			Cleanup();
 			GC.SuppressFinalize(this);
 			return;
 		}

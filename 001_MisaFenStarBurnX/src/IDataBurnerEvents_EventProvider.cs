@@ -8,129 +8,6 @@ using MisaFen.StarBurnX;
 
 namespace MisaFen.StarBurnX {
 
-    /// <summary>
-    /// The native component calls back through this object. Each instance serves one subscription:
-    /// the provider fills in exactly one delegate field, so every other callback on it finds its
-    /// field null and returns doing nothing. ClassInterface None means COM sees only the event
-    /// interface, with no generated class interface.
-    /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ClassInterface(ClassInterfaceType.None)]
-    public sealed class IDataBurnerEvents_SinkHelper : IDataBurnerEvents {
-        /// <summary>
-        /// Token that Advise returned for this sink. The matching remove hands it back to Unadvise
-        /// to disconnect exactly this sink. It stays 0 until the sink has been advised.
-        /// </summary>
-        public int m_dwCookie;
-        public void OnProgress(int Elapsed, int Remaining) {
-            if (m_OnProgressDelegate != null) { 
-                m_OnProgressDelegate(Elapsed, Remaining);
-                return;
-            }
-            return;
-        }
-
-        public void OnBuffer(int FilledBuffer) {
-            if (m_OnBufferDelegate != null) { 
-                m_OnBufferDelegate(FilledBuffer);
-                return;
-            }
-            return;
-        }
-
-        public void OnNameCollision() {
-            if (m_OnNameCollisionDelegate != null) { 
-                m_OnNameCollisionDelegate();
-                return;
-            }
-            return;
-        }
-
-        /// <summary>
-        /// Cancel is passed by reference, so a value the handler writes goes back to the native
-        /// caller. With no handler, the caller gets back the value it passed in.
-        /// </summary>
-        public void OnTestWriteDisabled(ref bool Cancel) {
-            if (m_OnTestWriteDisabledDelegate != null) { 
-                m_OnTestWriteDisabledDelegate(ref Cancel);
-                return;
-            }
-            return;
-        }
-
-        public void OnVerify(int Remaining) {
-            if (m_OnVerifyDelegate != null) { 
-                m_OnVerifyDelegate(Remaining);
-                return;
-            }
-            return;
-        }
-
-        public void OnCloseSessionBegin() {
-            if (m_OnCloseSessionBeginDelegate != null) { 
-                m_OnCloseSessionBeginDelegate();
-                return;
-            }
-            return;
-        }
-
-        public void OnCloseSessionEnd() {
-            if (m_OnCloseSessionEndDelegate != null) { 
-                m_OnCloseSessionEndDelegate();
-                return;
-            }
-            return;
-        }
-
-        public void OnBufferUnderrun() {
-            if (m_OnBufferUnderrunDelegate != null) { 
-                m_OnBufferUnderrunDelegate();
-                return;
-            }
-            return;
-        }
-
-        public void OnFileIgnored() {
-            if (m_OnFileIgnoredDelegate != null) { 
-                m_OnFileIgnoredDelegate();
-                return;
-            }
-            return;
-        }
-
-
-        /// <summary>
-        /// Public so the provider can assign them after construction. On any one instance at most
-        /// one of these is non-null.
-        /// </summary>
-        public IDataBurnerEvents_OnProgressEventHandler m_OnProgressDelegate;
-        public IDataBurnerEvents_OnBufferEventHandler m_OnBufferDelegate;
-        public IDataBurnerEvents_OnNameCollisionEventHandler m_OnNameCollisionDelegate;
-        public IDataBurnerEvents_OnTestWriteDisabledEventHandler m_OnTestWriteDisabledDelegate;
-        public IDataBurnerEvents_OnVerifyEventHandler m_OnVerifyDelegate;
-        public IDataBurnerEvents_OnCloseSessionBeginEventHandler m_OnCloseSessionBeginDelegate;
-        public IDataBurnerEvents_OnCloseSessionEndEventHandler m_OnCloseSessionEndDelegate;
-        public IDataBurnerEvents_OnBufferUnderrunEventHandler m_OnBufferUnderrunDelegate;
-        public IDataBurnerEvents_OnFileIgnoredEventHandler m_OnFileIgnoredDelegate;
-
-        /// <summary>
-        /// Starts with everything cleared. The provider sets the cookie and a single delegate only
-        /// after Advise has succeeded.
-        /// </summary>
-        internal IDataBurnerEvents_SinkHelper() {
-            m_dwCookie = 0;
-            
-            m_OnProgressDelegate = null;
-            m_OnBufferDelegate = null;
-            m_OnNameCollisionDelegate = null;
-            m_OnTestWriteDisabledDelegate = null;
-            m_OnVerifyDelegate = null;
-            m_OnCloseSessionBeginDelegate = null;
-            m_OnCloseSessionEndDelegate = null;
-            m_OnBufferUnderrunDelegate = null;
-            m_OnFileIgnoredDelegate = null;
-        }
-    }
 
 
     internal sealed partial class IDataBurnerEvents_EventProvider : IDataBurnerEvents_Event, IDisposable {
@@ -569,11 +446,11 @@ namespace MisaFen.StarBurnX {
             return;
         }
         /// <summary>
-        /// SuppressFinalize after the explicit call keeps the garbage collector from running the
+        /// SuppressFinalize after the Cleanup call keeps the garbage collector from running the
         /// finalizer a second time for this object.
         /// </summary>
         public void Dispose() { 
-            this.Finalize();
+            this.Cleanup();
             GC.SuppressFinalize(this);
             return;
         }

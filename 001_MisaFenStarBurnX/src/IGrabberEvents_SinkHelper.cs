@@ -262,7 +262,7 @@ namespace MisaFen.StarBurnX
         public void Dispose()
         {
             // Suppressing after the direct call keeps the GC from finalizing twice.
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
     }

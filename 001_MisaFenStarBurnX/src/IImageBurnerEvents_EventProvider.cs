@@ -8,7 +8,7 @@ namespace MisaFen.StarBurnX
     // <summary>
     // ConnectionPoint helper class for IImageBurnerEvents
     // </summary>
-    internal sealed class IImageBurnerEvents_EventProvider :
+    internal sealed partial class IImageBurnerEvents_EventProvider :
         IImageBurnerEvents_Event, IDisposable
     {
         // <summary>
@@ -527,7 +527,7 @@ namespace MisaFen.StarBurnX
 
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
 

@@ -267,7 +267,7 @@ namespace MisaFen.StarBurnX
 		public void Dispose()
 		{
 			// Runs cleanup now and prevents a second run by the garbage collector.
-			Finalize();
+			Cleanup();
 			GC.SuppressFinalize(this);
 			return;
 		}

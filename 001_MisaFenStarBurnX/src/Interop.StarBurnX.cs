@@ -5,21 +5,6 @@ namespace MisaFen.StarBurnX
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    /// <summary>
-    /// A dual interface lets calls go either through the vtable or through IDispatch, so the order
-    /// of members and their DispIds must both stay as the component defines them.
-    /// </summary>
-    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsDual), TypeLibType((short) 0x10c0), Guid("CC675E89-B5BA-4E98-AF11-6A6CDE0C91A8")]
-    public interface IAudioBurner : ICdText
-    {
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(6)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        AudioTrack AddFile([In, MarshalAs(UnmanagedType.BStr)] string FileName);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
-        void Burn([In] bool TestBurn);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
-        void Cancel();
-    }
 
     /// <summary>
     /// The events source string is a null-terminated list of interface names, which is why it ends
@@ -109,6 +94,16 @@ namespace MisaFen.StarBurnX
         /// </summary>
         [DispId(0x38), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void CorrectFileName([In, Out, MarshalAs(UnmanagedType.BStr)] ref string FileName, [In] bool isFolder);
+
+        public virtual extern event IDataBurnerEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event IDataBurnerEvents_OnBufferEventHandler OnBuffer;
+        public virtual extern event IDataBurnerEvents_OnNameCollisionEventHandler OnNameCollision;
+        public virtual extern event IDataBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        public virtual extern event IDataBurnerEvents_OnVerifyEventHandler OnVerify;
+        public virtual extern event IDataBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
+        public virtual extern event IDataBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
+        public virtual extern event IDataBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
+        public virtual extern event IDataBurnerEvents_OnFileIgnoredEventHandler OnFileIgnored;
     }
 
     /// <summary>
@@ -191,6 +186,8 @@ namespace MisaFen.StarBurnX
         public virtual extern void EraseLastSession();
         [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UncloseLastSession();
+
+        public virtual extern event IDiscEraserEvents_OnProgressEventHandler OnProgress;
     }
 
     [Guid("DE9B465F-0405-41B9-8C20-B6F0CACCC713"), ComImport, ClassInterface(ClassInterfaceType.None)]
@@ -264,5 +261,9 @@ namespace MisaFen.StarBurnX
         public virtual extern void Cancel();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(11)]
         public virtual extern void GrabDVDVideoDisc([In, MarshalAs(UnmanagedType.BStr)] string FileName);
+
+        public virtual extern event IGrabberEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event IGrabberEvents_OnFileCompressingProgressEventHandler OnFileCompressingProgress;
+        public virtual extern event IGrabberEvents_OnBadBlockHitEventHandler OnBadBlockHit;
     }
 }

@@ -45,5 +45,13 @@ namespace MisaFen.StarBurnX {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(18)]
         public virtual extern void Verify();
+
+        public virtual extern event IDvdVideoBurnerEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event IDvdVideoBurnerEvents_OnBufferEventHandler OnBuffer;
+        public virtual extern event IDvdVideoBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        public virtual extern event IDvdVideoBurnerEvents_OnPaddingEventHandler OnPadding;
+        public virtual extern event IDvdVideoBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
+        public virtual extern event IDvdVideoBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
+        public virtual extern event IDvdVideoBurnerEvents_OnVerifyEventHandler OnVerify;
     }
 }

@@ -14,15 +14,4 @@ namespace MisaFen.StarBurnX {
     public interface DiscInfo : IDiscInfo {
     }
 
-    [ComImport()]
-    [Guid("DE9B465F-0405-41B9-8C20-B6F0CACCC713")]
-    [ClassInterface(ClassInterfaceType.None)]
-    public class DiscInfoClass : IDiscInfo, DiscInfo {
-        /// <summary>
-        /// DispId 6 must match the type library.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(6)]
-        public virtual extern void Refresh();
-    }
 }

@@ -14,15 +14,4 @@ namespace MisaFen.StarBurnX {
     public interface DriveInfo : IDriveInfo {
     }
 
-    [ComImport()]
-    [Guid("996C8DFD-8CE6-43B2-9414-CB6132485363")]
-    [ClassInterface(ClassInterfaceType.None)]
-    public class DriveInfoClass : IDriveInfo, DriveInfo {
-        /// <summary>
-        /// DispId 14 must match the type library.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(14)]
-        public virtual extern void Refresh();
-    }
 }

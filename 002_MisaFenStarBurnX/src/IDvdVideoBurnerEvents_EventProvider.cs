@@ -77,7 +77,7 @@ namespace MisaFen.StarBurnX
         }
         
         /// <summary>
-        /// Requires a prior add: the list is null before the first add and after the last removal.
+        /// Does nothing while the list is null, before the first add and after the last removal.
         /// Matches on delegate equality and detaches only the first matching connection. A handler
         /// that was never added changes nothing.
         /// </summary>
@@ -85,6 +85,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int cEventSinks = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < cEventSinks; i++)
                 {
@@ -144,6 +145,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int cEventSinks = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < cEventSinks; i++)
                 {
@@ -196,6 +198,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int cEventSinks = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < cEventSinks; i++)
                 {
@@ -248,6 +251,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int cEventSinks = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < cEventSinks; i++)
                 {
@@ -300,6 +304,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int cEventSinks = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < cEventSinks; i++)
                 {
@@ -352,6 +357,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int cEventSinks = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < cEventSinks; i++)
                 {
@@ -404,6 +410,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int cEventSinks = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < cEventSinks; i++)
                 {
@@ -439,12 +446,12 @@ namespace MisaFen.StarBurnX
 
 
         /// <summary>
-        /// Runs cleanup through Finalize, then asks the GC to skip finalizing this object, so a
-        /// disposed provider is not finalized later.
+        /// Runs Cleanup, then asks the GC to skip finalizing this object, so a disposed provider is
+        /// not finalized later.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
         

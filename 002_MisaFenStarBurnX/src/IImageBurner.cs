@@ -93,41 +93,51 @@ namespace MisaFen.StarBurnX
     
     // Generated for IImageBurnerEvents::OnProgress
     [ComVisible(false)]
-    [TypeLibType(16)] // FHidden
     public delegate void IImageBurnerEvents_OnProgressEventHandler([In()] int Percent, [In()] int TimeRemaining);
     
     // Generated for IImageBurnerEvents::OnBuffer
     [ComVisible(false)]
-    [TypeLibType(16)] // FHidden
     public delegate void IImageBurnerEvents_OnBufferEventHandler([In()] int Percent);
     
     // Generated for IImageBurnerEvents::OnTestWriteDisabled
     [ComVisible(false)]
-    [TypeLibType(16)] // FHidden
     public delegate void IImageBurnerEvents_OnTestWriteDisabledEventHandler([In()] [Out()] ref bool CancelBurning);
     
     // Generated for IImageBurnerEvents::OnVerify
     [ComVisible(false)]
-    [TypeLibType(16)] // FHidden
     public delegate void IImageBurnerEvents_OnVerifyEventHandler([In()] int Percent, [In()] int TimeRemaining);
     
     // Generated for IImageBurnerEvents::OnPadding
     [ComVisible(false)]
-    [TypeLibType(16)] // FHidden
     public delegate void IImageBurnerEvents_OnPaddingEventHandler([In()] int Percent, [In()] int TimeRemaining);
     
     // Generated for IImageBurnerEvents::OnCloseSessionBegin
     [ComVisible(false)]
-    [TypeLibType(16)] // FHidden
     public delegate void IImageBurnerEvents_OnCloseSessionBeginEventHandler();
     
     // Generated for IImageBurnerEvents::OnCloseSessionEnd
     [ComVisible(false)]
-    [TypeLibType(16)] // FHidden
     public delegate void IImageBurnerEvents_OnCloseSessionEndEventHandler();
     
     // Generated for IImageBurnerEvents::OnBufferUnderrun
     [ComVisible(false)]
-    [TypeLibType(16)] // FHidden
     public delegate void IImageBurnerEvents_OnBufferUnderrunEventHandler();
+    
+    /// <summary>
+    /// The runtime creates the provider named here when a handler is added on the coclass.
+    /// </summary>
+    [ComEventInterface(typeof(IImageBurnerEvents), typeof(IImageBurnerEvents_EventProvider))]
+    [ComVisible(false)]
+    [TypeLibType(16)] // FHidden
+    public interface IImageBurnerEvents_Event
+    {
+        event IImageBurnerEvents_OnProgressEventHandler OnProgress;
+        event IImageBurnerEvents_OnBufferEventHandler OnBuffer;
+        event IImageBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        event IImageBurnerEvents_OnVerifyEventHandler OnVerify;
+        event IImageBurnerEvents_OnPaddingEventHandler OnPadding;
+        event IImageBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
+        event IImageBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
+        event IImageBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
+    }
 }

@@ -23,4 +23,11 @@ namespace MisaFen.StarBurnX
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
+
+    [ComImport()]
+    [CoClass(typeof(SessionsClass))]
+    [Guid("4EE12AA6-A781-490F-96DA-783969C58A1A")]
+    public interface Sessions : ISessions, System.Collections.IEnumerable
+    {
+    }
 }

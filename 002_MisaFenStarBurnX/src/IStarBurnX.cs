@@ -58,4 +58,15 @@ namespace MisaFen.StarBurnX
         [DispId(10)]
         void GetVersion(out byte majorVersion, out byte minorVersion, out int starBurnXBuildID, out int sdkBuildID);
     }
+    
+    /// <summary>
+    /// new StarBurnX() creates a StarBurnXClass through the CoClass attribute; both carry the
+    /// class's GUID.
+    /// </summary>
+    [ComImport()]
+    [CoClass(typeof(StarBurnXClass))]
+    [Guid("B756C224-A1EA-44F8-95C1-9F726040C800")]
+    public interface StarBurnX : IStarBurnX2
+    {
+    }
 }

@@ -53,16 +53,36 @@ namespace MisaFen.StarBurnX
     
     // Generated for ISuperVideoCdBurnerEvents::OnProgress
     [ComVisible(false)]
-    [TypeLibType(16)] // FHidden
     public delegate void ISuperVideoCdBurnerEvents_OnProgressEventHandler([In()] int Percent, [In()] int TimeRemaining);
     
     // Generated for ISuperVideoCdBurnerEvents::OnBuffer
     [ComVisible(false)]
-    [TypeLibType(16)] // FHidden
     public delegate void ISuperVideoCdBurnerEvents_OnBufferEventHandler([In()] int Percent);
     
     // Generated for ISuperVideoCdBurnerEvents::OnTestWriteDisabled
     [ComVisible(false)]
-    [TypeLibType(16)] // FHidden
     public delegate void ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler([In()] [Out()] ref bool CancelBurning);
+    
+    /// <summary>
+    /// The runtime creates the provider named here when a handler is added on the coclass.
+    /// </summary>
+    [ComEventInterface(typeof(ISuperVideoCdBurnerEvents), typeof(ISuperVideoCdBurnerEvents_EventProvider))]
+    [ComVisible(false)]
+    [TypeLibType(16)] // FHidden
+    public interface ISuperVideoCdBurnerEvents_Event
+    {
+        event ISuperVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
+        event ISuperVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
+        event ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+    }
+    
+    /// <summary>
+    /// new SuperVideoCdBurner() creates a SuperVideoCdBurnerClass; both carry the class's GUID.
+    /// </summary>
+    [ComImport()]
+    [CoClass(typeof(SuperVideoCdBurnerClass))]
+    [Guid("5C7AED05-A231-4EF8-92B9-1172BE5BE54A")]
+    public interface SuperVideoCdBurner : ISuperVideoCdBurner
+    {
+    }
 }

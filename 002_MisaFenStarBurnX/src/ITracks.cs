@@ -21,4 +21,11 @@ namespace MisaFen.StarBurnX
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
+
+    [ComImport()]
+    [CoClass(typeof(TracksClass))]
+    [Guid("AE860CE7-C15E-4B9C-BA5B-2EB38369E4AF")]
+    public interface Tracks : ITracks, System.Collections.IEnumerable
+    {
+    }
 }

@@ -243,6 +243,10 @@ namespace MisaFen.StarBurnX {
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(7)]
         public virtual extern void Burn([In()] bool TestBurn);
+
+        public virtual extern event ISuperVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event ISuperVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
+        public virtual extern event ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
     }
     
     /// <summary>
@@ -343,6 +347,10 @@ namespace MisaFen.StarBurnX {
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(7)]
         public virtual extern void Burn([In()] bool TestBurn);
+
+        public virtual extern event IVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event IVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
+        public virtual extern event IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
     }
     
     /// <summary>
@@ -484,5 +492,14 @@ namespace MisaFen.StarBurnX {
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(43)]
         public virtual extern void CorrectFileName([In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string FileName, [In()] bool isFolder);
+
+        public virtual extern event IUDFDataBurnerEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event IUDFDataBurnerEvents_OnBufferEventHandler OnBuffer;
+        public virtual extern event IUDFDataBurnerEvents_OnNameCollisionEventHandler OnNameCollision;
+        public virtual extern event IUDFDataBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        public virtual extern event IUDFDataBurnerEvents_OnVerifyEventHandler OnVerify;
+        public virtual extern event IUDFDataBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
+        public virtual extern event IUDFDataBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
+        public virtual extern event IUDFDataBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
     }
 }

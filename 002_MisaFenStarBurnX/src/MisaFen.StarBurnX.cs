@@ -191,22 +191,17 @@ namespace MisaFen.StarBurnX {
     }
 
     /// <summary>
-    /// TypeLibType 16 hides these delegates from the type library. Each delegate's signature must
-    /// match its event method exactly, including ref parameters.
+    /// Each delegate's signature must match its event method exactly, including ref parameters.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IUDFDataBurnerEvents_OnBufferEventHandler([System.Runtime.InteropServices.InAttribute()] int Percent);
 
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IUDFDataBurnerEvents_OnBufferUnderrunEventHandler();
 
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IUDFDataBurnerEvents_OnCloseSessionBeginEventHandler();
 
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IUDFDataBurnerEvents_OnCloseSessionEndEventHandler();
 
@@ -214,21 +209,43 @@ namespace MisaFen.StarBurnX {
     /// Same signature as OnNameCollision. The returned value and the ref AddingFileName both go
     /// back to the engine.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate MisaFen.StarBurnX.STARBURN_NAME_COLLISION_SOLUTION IUDFDataBurnerEvents_OnNameCollisionEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ExistingFilePath, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string AddingFilePath, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string AddingFileName);
 
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IUDFDataBurnerEvents_OnProgressEventHandler([System.Runtime.InteropServices.InAttribute()] int Percent, [System.Runtime.InteropServices.InAttribute()] int TimeRemaining);
 
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IUDFDataBurnerEvents_OnTestWriteDisabledEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref bool CancelBurning);
 
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IUDFDataBurnerEvents_OnVerifyEventHandler([System.Runtime.InteropServices.InAttribute()] int Percent, [System.Runtime.InteropServices.InAttribute()] int TimeRemaining);
+
+    /// <summary>
+    /// The runtime creates the provider named here when a handler is added on the coclass.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(IUDFDataBurnerEvents), typeof(IUDFDataBurnerEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface IUDFDataBurnerEvents_Event {
+        event IUDFDataBurnerEvents_OnProgressEventHandler OnProgress;
+        event IUDFDataBurnerEvents_OnBufferEventHandler OnBuffer;
+        event IUDFDataBurnerEvents_OnNameCollisionEventHandler OnNameCollision;
+        event IUDFDataBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        event IUDFDataBurnerEvents_OnVerifyEventHandler OnVerify;
+        event IUDFDataBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
+        event IUDFDataBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
+        event IUDFDataBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
+    }
+    
+    /// <summary>
+    /// new UDFDataBurner() creates a UDFDataBurnerClass; both carry the class's GUID.
+    /// </summary>
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(UDFDataBurnerClass))]
+    [System.Runtime.InteropServices.GuidAttribute("68E2A88C-EB6B-42BE-8979-9789B573CD1C")]
+    [System.Runtime.InteropServices.ComImport()]
+    public interface UDFDataBurner : IUDFDataBurner2 {
+    }
 
     /// <summary>
     /// TypeLibType 4288 is FDual + FNonExtensible + FDispatchable (4096 + 128 + 64). Members can be
@@ -268,24 +285,50 @@ namespace MisaFen.StarBurnX {
         void OnTestWriteDisabled([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref bool CancelBurning);
     }
 
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IVideoCdBurnerEvents_OnBufferEventHandler([System.Runtime.InteropServices.InAttribute()] int Percent);
 
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IVideoCdBurnerEvents_OnProgressEventHandler([System.Runtime.InteropServices.InAttribute()] int Percent, [System.Runtime.InteropServices.InAttribute()] int TimeRemaining);
 
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref bool CancelBurning);
+
+    /// <summary>
+    /// The runtime creates the provider named here when a handler is added on the coclass.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(IVideoCdBurnerEvents), typeof(IVideoCdBurnerEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface IVideoCdBurnerEvents_Event {
+        event IVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
+        event IVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
+        event IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+    }
+    
+    /// <summary>
+    /// new VideoCDBurner() creates a VideoCDBurnerClass; both carry the class's GUID.
+    /// </summary>
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(VideoCDBurnerClass))]
+    [System.Runtime.InteropServices.GuidAttribute("4019D36C-8251-4C2E-A287-CFAF19C2B548")]
+    [System.Runtime.InteropServices.ComImport()]
+    public interface VideoCDBurner : IVideoCdBurner {
+    }
+    
+    /// <summary>
+    /// new ImageBurner() creates an ImageBurnerClass; both carry the class's GUID.
+    /// </summary>
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(ImageBurnerClass))]
+    [System.Runtime.InteropServices.GuidAttribute("28DF9B49-991B-431C-ACA5-0FF4FADFF15F")]
+    [System.Runtime.InteropServices.ComImport()]
+    public interface ImageBurner : IImageBurner {
+    }
 
     /// <summary>
     /// The coclass is creatable (TypeLibType 2) and has no class interface (ClassInterface 0). The
     /// ComSourceInterfaces string is a null-separated list with a double null at the end, naming
     /// the event source interface.
     /// </summary>
-    [System.Runtime.InteropServices.CoClassAttribute(typeof(ImageBurnerClass))]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("MisaFen.StarBurnX.IImageBurnerEvents\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
@@ -310,6 +353,15 @@ namespace MisaFen.StarBurnX {
         [System.Runtime.InteropServices.DispIdAttribute(13)]
         [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(4096)))]
         public virtual extern void BurnEx([System.Runtime.InteropServices.InAttribute()] bool TestBurn, [System.Runtime.InteropServices.InAttribute()] bool IsMDSImage, [System.Runtime.InteropServices.InAttribute()] bool IsXA);
+
+        public virtual extern event IImageBurnerEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event IImageBurnerEvents_OnBufferEventHandler OnBuffer;
+        public virtual extern event IImageBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        public virtual extern event IImageBurnerEvents_OnVerifyEventHandler OnVerify;
+        public virtual extern event IImageBurnerEvents_OnPaddingEventHandler OnPadding;
+        public virtual extern event IImageBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
+        public virtual extern event IImageBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
+        public virtual extern event IImageBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
     }
 
     /// <summary>
