@@ -383,6 +383,10 @@ namespace MisaFen.StarBurnX
 			return;
 		}
 
+		/// <summary>
+		/// Same rule as the other remove_ methods: one matching helper is removed per call, and the
+		/// connection point is released only when it held the last sink.
+		/// </summary>
 		public void remove_OnTrackWriteBegin(
 			IAudioBurnerEvents_OnTrackWriteBeginEventHandler a)
 		{

@@ -13,6 +13,10 @@ namespace MisaFen.StarBurnX {
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
     public sealed class IAudioBurnerEvents_SinkHelper : IAudioBurnerEvents {
+        /// <summary>
+        /// Cookie returned by Advise for this sink. Unadvise needs it to detach exactly this sink
+        /// and no other. It stays zero until Advise has succeeded.
+        /// </summary>
         public int m_dwCookie;
         public void OnProgress(int Elapsed, int Remaining) {
             if (m_OnProgressDelegate != null) { 
@@ -66,6 +70,10 @@ namespace MisaFen.StarBurnX {
             return;
         }
 
+        /// <summary>
+        /// Each callback checks its delegate because a helper carries only the one handler it was
+        /// created for.
+        /// </summary>
         public void OnTrackWriteBegin(int TrackNumber) {
             if (m_OnTrackWriteBeginDelegate != null) { 
                 m_OnTrackWriteBeginDelegate(TrackNumber);

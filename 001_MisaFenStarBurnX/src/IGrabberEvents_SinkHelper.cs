@@ -73,6 +73,9 @@ namespace MisaFen.StarBurnX
         /// add.
         /// </summary>
         private WeakReference m_wkConnectionPointContainer;
+        /// <summary>
+        /// This is null before the first add and after the last remove.
+        /// </summary>
         private ArrayList m_aEventSinkHelpers;
         private IConnectionPoint m_ConnectionPoint;
 
@@ -259,6 +262,9 @@ namespace MisaFen.StarBurnX
             m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)RCWToWrap, false);
         }
 
+        /// <summary>
+        /// Cleanup runs before the instance is taken off the finalization queue.
+        /// </summary>
         public void Dispose()
         {
             // Suppressing after the direct call keeps the GC from finalizing twice.

@@ -8,6 +8,11 @@ namespace MisaFen.StarBurnX
     // <summary>
     // ConnectionPoint helper class for IImageBurnerEvents
     // </summary>
+    /// <summary>
+    /// Every add_ call advises a new sink helper on the same connection point. Three subscriptions
+    /// therefore mean three COM connections, each with its own cookie, and the component calls each
+    /// of them.
+    /// </summary>
     internal sealed partial class IImageBurnerEvents_EventProvider :
         IImageBurnerEvents_Event, IDisposable
     {
@@ -27,6 +32,10 @@ namespace MisaFen.StarBurnX
         // <summary>
         // Find the connection point object supplied by the event source.
         // </summary>
+        /// <summary>
+        /// Runs under the lock on the first subscription, and again after the last one was removed.
+        /// Each run creates a new, empty sink list.
+        /// </summary>
         private void Init()
         {
             IConnectionPoint aConnectionPoint;

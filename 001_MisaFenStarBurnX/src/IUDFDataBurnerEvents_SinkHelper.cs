@@ -6,6 +6,9 @@ namespace MisaFen.StarBurnX
     //
     // IUDFDataBurnerEvents
     //
+    /// <summary>
+    /// Only the event interface is exposed to COM; no class interface is generated.
+    /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class IUDFDataBurnerEvents_SinkHelper : IUDFDataBurnerEvents
@@ -105,6 +108,9 @@ namespace MisaFen.StarBurnX
 
         }
 
+        /// <summary>
+        /// If no delegate is set, the notification is ignored.
+        /// </summary>
         public void OnBufferUnderrun()
         {
             if (this.m_OnBufferUnderrunDelegate != null)

@@ -22,8 +22,16 @@ namespace MisaFen.StarBurnX
         public virtual extern void IntRemoveFromTree([In] int pVal);
         [DispId(7), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)]
         public virtual extern void IntDetach([In] int pVal);
+        /// <summary>
+        /// DispId 52 is also used by Remove on the file and folder classes, so one late-bound call
+        /// reaches every tree node.
+        /// </summary>
         [DispId(0x34), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Remove();
+        /// <summary>
+        /// AddDirectory, AddFile, CreateFolder, GetFileObject and the Ex forms use the same DispIds
+        /// (8, 9, 10, 12, 36, 37) as on DataFolderClass; keep the two lists in step.
+        /// </summary>
         [DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern DataFolder AddDirectory([In, MarshalAs(UnmanagedType.BStr)] string DirName);
@@ -36,6 +44,10 @@ namespace MisaFen.StarBurnX
         [DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IDataFile GetFileObject([In, MarshalAs(UnmanagedType.BStr)] string objectPath);
+        /// <summary>
+        /// The Ex form takes a second name that sets the name on the disc, apart from the source
+        /// path.
+        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x24)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern DataFolder AddDirectoryEx([In, MarshalAs(UnmanagedType.BStr)] string DirName, [In, MarshalAs(UnmanagedType.BStr)] string DirNameOnMedia);
@@ -70,6 +82,9 @@ namespace MisaFen.StarBurnX
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x18), TypeLibFunc((short) 0x40)]
         public virtual extern void OnBeforeAddDirectory([In] int pVal, [In, MarshalAs(UnmanagedType.BStr)] string pDirName);
+        /// <summary>
+        /// The int key is passed by value, as an interop int.
+        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40), DispId(0x19)]
         public virtual extern bool IntIsTreeBuilt([In] int pKey);
         [DispId(0x1a), TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
@@ -86,6 +101,9 @@ namespace MisaFen.StarBurnX
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x30)]
         public virtual extern void SetCustomFileDateTime([In] DateTime newDateVal);
+        /// <summary>
+        /// Returns bool; isFolder chooses between the folder and file name rules.
+        /// </summary>
         [DispId(0x31), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool CheckFileName([In, MarshalAs(UnmanagedType.BStr)] string FileName, [In] bool isFolder);
         /// <summary>
@@ -113,6 +131,10 @@ namespace MisaFen.StarBurnX
     [Guid("3B621B62-9EF3-46C0-A856-B620F0A36056"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class DataFileClass : IDataFile2, DataFile
     {
+        /// <summary>
+        /// IntRemoveFromTree, IntDetach and Remove use the same DispIds (6, 7, 52) as the burner
+        /// and folder classes.
+        /// </summary>
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)]
         public virtual extern void IntRemoveFromTree([In] int pVal);
         [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(7)]
@@ -121,6 +143,9 @@ namespace MisaFen.StarBurnX
         public virtual extern void Remove();
     }
 
+    /// <summary>
+    /// No FCanCreate flag is set on this class.
+    /// </summary>
     [Guid("16741A21-280D-481A-BC57-F05E82C2A0F9"), ComImport, ClassInterface(ClassInterfaceType.None)]
     public class DataFilesClass : IDataFiles, DataFiles, IEnumerable
     {
@@ -142,15 +167,26 @@ namespace MisaFen.StarBurnX
         public virtual extern void Remove([In, MarshalAs(UnmanagedType.Struct)] object Index);
     }
 
+    /// <summary>
+    /// DataFolderClass exposes the same tree-building members, with the same DispIds, as
+    /// DataBurnerClass.
+    /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("C3CBD658-4406-43D0-ACE3-EFC01AEDF63F")]
     public class DataFolderClass : IDataFolder, DataFolder
     {
+        /// <summary>
+        /// Hidden members are still public; late binding depends on DispIds 6 and 7.
+        /// </summary>
         [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(6)]
         public virtual extern void IntRemoveFromTree([In] int pVal);
         [DispId(7), TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void IntDetach([In] int pVal);
         [DispId(0x34), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Remove();
+        /// <summary>
+        /// Returns a DataFolder interface, so one folder call can be chained to build nested
+        /// folders.
+        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern DataFolder AddDirectory([In, MarshalAs(UnmanagedType.BStr)] string DirName);
@@ -166,6 +202,9 @@ namespace MisaFen.StarBurnX
         [DispId(0x24), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern DataFolder AddDirectoryEx([In, MarshalAs(UnmanagedType.BStr)] string DirName, [In, MarshalAs(UnmanagedType.BStr)] string DirNameOnMedia);
+        /// <summary>
+        /// The second argument sets the name on the disc; the first is the source path.
+        /// </summary>
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x25)]
         public virtual extern IDataFile AddFileEx([In, MarshalAs(UnmanagedType.BStr)] string FileName, [In, MarshalAs(UnmanagedType.BStr)] string FileNameOnMedia);
@@ -178,6 +217,9 @@ namespace MisaFen.StarBurnX
     [TypeLibType((short) 2), ComSourceInterfaces("MisaFen.StarBurnX.IDiscEraserEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("176FF4B4-BACF-49C6-896E-68390D429FA1"), ComImport]
     public class DiscEraserClass : IDiscEraser, DiscEraser, IDiscEraserEvents_Event
     {
+        /// <summary>
+        /// FullErase chooses between the full and quick erase modes.
+        /// </summary>
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Erase([In] bool FullErase);
         [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
@@ -193,6 +235,9 @@ namespace MisaFen.StarBurnX
     [Guid("DE9B465F-0405-41B9-8C20-B6F0CACCC713"), ComImport, ClassInterface(ClassInterfaceType.None)]
     public class DiscInfoClass : IDiscInfo, DiscInfo
     {
+        /// <summary>
+        /// DispId 6 must match the type library.
+        /// </summary>
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Refresh();
     }
@@ -200,6 +245,10 @@ namespace MisaFen.StarBurnX
     [Guid("F750BC9F-72CE-45C6-9D1F-BFEFB0765918"), ComImport, ClassInterface(ClassInterfaceType.None)]
     public class DriveClass : IDrive, Drive
     {
+        /// <summary>
+        /// These tray methods take no arguments and return nothing, so any outcome is seen only
+        /// through a returned failure.
+        /// </summary>
         [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Load();
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
@@ -208,6 +257,10 @@ namespace MisaFen.StarBurnX
         public virtual extern void LockTray();
         [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnlockTray();
+        /// <summary>
+        /// Refresh uses DispId 12 here, while DiscInfo uses 6 and DriveInfo uses 14; DispIds are
+        /// set per interface.
+        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(12)]
         public virtual extern void Refresh();
     }
@@ -215,6 +268,9 @@ namespace MisaFen.StarBurnX
     [Guid("996C8DFD-8CE6-43B2-9414-CB6132485363"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class DriveInfoClass : IDriveInfo, DriveInfo
     {
+        /// <summary>
+        /// DispId 14 must match the type library.
+        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(14)]
         public virtual extern void Refresh();
     }
@@ -251,6 +307,10 @@ namespace MisaFen.StarBurnX
     [Guid("1E5E3435-8F73-417E-A57D-293A0A3AFC94"), TypeLibType((short) 2), ComSourceInterfaces("MisaFen.StarBurnX.IGrabberEvents\0\0"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class GrabberClass : IGrabber, Grabber, IGrabberEvents_Event
     {
+        /// <summary>
+        /// GrabTrackAsData and GrabTrackAsAudio take the same arguments, a track number and a
+        /// target file path, and differ only in the output format.
+        /// </summary>
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GrabTrackAsData([In] int nTrackNumber, [In, MarshalAs(UnmanagedType.BStr)] string FileName);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
@@ -259,6 +319,9 @@ namespace MisaFen.StarBurnX
         public virtual extern void GrabDisc([In, MarshalAs(UnmanagedType.BStr)] string FileName);
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Cancel();
+        /// <summary>
+        /// GrabDVDVideoDisc uses DispId 11, so the IDs are not consecutive after Cancel.
+        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(11)]
         public virtual extern void GrabDVDVideoDisc([In, MarshalAs(UnmanagedType.BStr)] string FileName);
 

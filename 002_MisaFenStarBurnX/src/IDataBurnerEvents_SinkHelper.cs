@@ -8,6 +8,10 @@ namespace MisaFen.StarBurnX
     [ClassInterface(ClassInterfaceType.None)]
     public sealed class IDataBurnerEvents_SinkHelper : IDataBurnerEvents
     {
+        /// <summary>
+        /// Public so the provider can assign them after construction. On any one instance at most
+        /// one of these is non-null.
+        /// </summary>
         public IDataBurnerEvents_OnFileIgnoredEventHandler m_OnFileIgnoredDelegate;
         public IDataBurnerEvents_OnBufferUnderrunEventHandler m_OnBufferUnderrunDelegate;
         public IDataBurnerEvents_OnCloseSessionEndEventHandler m_OnCloseSessionEndDelegate;

@@ -101,6 +101,9 @@ namespace MisaFen.StarBurnX {
 			}
 		}
 
+		/// <summary>
+		/// A null delegate field makes the matching event a no-op.
+		/// </summary>
 		public void OnProgress(int percent, int timeRemaining)
 		{
 			if (m_OnProgressDelegate != null)

@@ -167,6 +167,9 @@ namespace MisaFen.StarBurnX {
         STARBURN_TRACK_MODE2 = 2,
     }
     
+    /// <summary>
+    /// Zero means formless; Form 1 and Form 2 apply only to Mode 2 tracks.
+    /// </summary>
     public enum STARBURN_TRACK_MODE2_FORMS {
         
         STARBURN_TRACK_MODE2_FORMLESS = 0,
@@ -176,6 +179,9 @@ namespace MisaFen.StarBurnX {
         STARBURN_TRACK_MODE2_FORM2 = 2,
     }
     
+    /// <summary>
+    /// SPTI is zero and is therefore the default of an uninitialized transport field.
+    /// </summary>
     public enum STARBURN_TRANSPORT {
         
         STARBURN_TRANSPORT_SPTI = 0,
@@ -183,6 +189,10 @@ namespace MisaFen.StarBurnX {
         STARBURN_TRANSPORT_SPTD = 1,
     }
     
+    /// <summary>
+    /// The values run in order from 0 to 5 and follow the version order, so they can be compared by
+    /// size; UNKNOWN is set far apart at 100 so it never sorts among real versions.
+    /// </summary>
     public enum STARBURN_UDF_VERSION {
         
         STARBURN_UDF_VERSION_1_02 = 0,
@@ -204,6 +214,10 @@ namespace MisaFen.StarBurnX {
         STARBURN_UDF_VERSION_UNKNOWN = 100,
     }
     
+    /// <summary>
+    /// Mode values are distinct bits (1, 2, 4, 8) apart from AUTO, which is zero and is therefore
+    /// the default.
+    /// </summary>
     public enum STARBURN_WRITE_MODE {
         
         STARBURN_WRITE_MODE_AUTO = 0,
@@ -240,6 +254,11 @@ namespace MisaFen.StarBurnX {
         [DispId(4)]
         public virtual extern void Cancel();
         
+        /// <summary>
+        /// Extern members with InternalCall carry no body; the runtime forwards each call to the
+        /// native component through the listed interfaces, so parameter order and types must match
+        /// the type library exactly.
+        /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(7)]
         public virtual extern void Burn([In()] bool TestBurn);
@@ -259,6 +278,11 @@ namespace MisaFen.StarBurnX {
     [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     public class StarBurnXClass : IStarBurnX2, StarBurnX {
         
+        /// <summary>
+        /// Initialize with the licence must run before the other objects are used; calls on an
+        /// uninitialized component report STARBURN_ERR_COMPONENT_NOT_INITIALIZED, and a rejected
+        /// licence reports STARBURN_ERR_INVALID_LICENSE.
+        /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(1)]
         public virtual extern void Initialize([In()] [MarshalAs(UnmanagedType.BStr)] string license);
@@ -271,6 +295,10 @@ namespace MisaFen.StarBurnX {
         [DispId(3)]
         public virtual extern void Refresh();
         
+        /// <summary>
+        /// Same as Initialize but chooses the device transport; an unavailable transport reports
+        /// STARBURN_ERR_TRANSPORT_NOT_SUPPORTED.
+        /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(8)]
         public virtual extern void InitializeEx([In()] [MarshalAs(UnmanagedType.BStr)] string license, [In()] STARBURN_TRANSPORT transport);
@@ -420,6 +448,10 @@ namespace MisaFen.StarBurnX {
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IDataFile AddFileEx([In()] [MarshalAs(UnmanagedType.BStr)] string FileName, [In()] [MarshalAs(UnmanagedType.BStr)] string FileNameOnMedia);
         
+        /// <summary>
+        /// VolumeName is the label written to the disc; when TestBurn is true the burn runs as a
+        /// test.
+        /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(18)]
         public virtual extern void Burn([In()] bool TestBurn, [In()] [MarshalAs(UnmanagedType.BStr)] string VolumeName);
@@ -457,6 +489,10 @@ namespace MisaFen.StarBurnX {
         [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern bool IntIsTreeBuilt([In()] int pKey);
         
+        /// <summary>
+        /// Hidden member called for edits on a locked tree; UnlockFileSystem is the public way to
+        /// release that lock.
+        /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(28)]
         [TypeLibFunc(TypeLibFuncFlags.FHidden)]
