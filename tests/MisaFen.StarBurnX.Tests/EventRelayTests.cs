@@ -10,7 +10,7 @@ using Xunit;
 namespace MisaFen.StarBurnX.Tests
 {
     /// <summary>
-    /// Issue 2, item 5: the event providers and sink helpers relay a COM source's events to .NET
+    /// The event providers and sink helpers relay a COM source's events to .NET
     /// handlers. The source here is a connection point container of the test's own. Its connection
     /// point is handed to the provider as a real RCW (see ConnectionPoints), because the providers
     /// call Marshal.ReleaseComObject on it when the last handler goes, which Mono refuses for a
