@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
@@ -29,9 +30,36 @@ namespace MisaFen.StarBurnX.Tests
                 eventInterface, typeof(ComEventInterfaceAttribute), false);
             if (attr == null)
                 throw new ArgumentException(eventInterface + " has no [ComEventInterface]", nameof(eventInterface));
-            return Activator.CreateInstance(attr.EventProvider,
+            object provider = Activator.CreateInstance(attr.EventProvider,
                 BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
                 null, new[] { source }, null);
+            Made.Add((IDisposable)provider);
+            return provider;
+        }
+
+        private static readonly List<IDisposable> Made = new List<IDisposable>();
+        private static readonly List<object> Wrappers = new List<object>();
+
+        /// <summary>Keeps a COM object made with new, for ReleaseWrappers.</summary>
+        internal static T Wrapper<T>(T comObject)
+        {
+            Wrappers.Add(comObject);
+            return comObject;
+        }
+
+        /// <summary>
+        /// Disposes the providers made so far, which unadvises their sinks, and releases the COM
+        /// objects kept by Wrapper, after a test: Mono crashes when it releases a wrapper only at
+        /// shutdown, after the object behind it is gone.
+        /// </summary>
+        internal static void ReleaseWrappers()
+        {
+            foreach (IDisposable provider in Made)
+                provider.Dispose();
+            Made.Clear();
+            foreach (object comObject in Wrappers)
+                Marshal.FinalReleaseComObject(comObject);
+            Wrappers.Clear();
         }
 
         /// <summary>The IXxxEvents interface (the source interface) that an IXxxEvents_Event interface relays.</summary>

@@ -20,15 +20,16 @@ namespace MisaFen.StarBurnX.Tests
         {
             EngineStandIn.Registration.RegisterAll();
             Directory.CreateDirectory(dir);
-            var drive = new Drive();
+            var drive = ComEvents.Wrapper(new Drive());
             drive.UnlockTray();
             drive.Load();
-            new DiscEraser().Erase(false);
+            ComEvents.Wrapper(new DiscEraser()).Erase(false);
         }
 
         public void Dispose()
         {
             Directory.Delete(dir, true);
+            ComEvents.ReleaseWrappers();
         }
 
         private string File(string name, int size)
@@ -42,7 +43,7 @@ namespace MisaFen.StarBurnX.Tests
         private byte[] Grab(int track)
         {
             string path = Path.Combine(dir, "grab" + track + ".bin");
-            new Grabber().GrabTrackAsData(track, path);
+            ComEvents.Wrapper(new Grabber()).GrabTrackAsData(track, path);
             return System.IO.File.ReadAllBytes(path);
         }
 
@@ -61,7 +62,7 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void EngineRefusesEveryLicenceAndAnswersTheRest()
         {
-            var engine = new StarBurnX();
+            var engine = ComEvents.Wrapper(new StarBurnX());
             Assert.Equal((int)STARBURN_RESULT_CODES.STARBURN_ERR_INVALID_LICENSE, Code(() => engine.Initialize("any licence")));
             Assert.Equal((int)STARBURN_RESULT_CODES.STARBURN_ERR_INVALID_LICENSE,
                 Code(() => engine.InitializeEx("any licence", STARBURN_TRANSPORT.STARBURN_TRANSPORT_SPTI)));
@@ -76,27 +77,27 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void TrayCallsAndRefreshReachTheDrive()
         {
-            var drive = new Drive();
+            var drive = ComEvents.Wrapper(new Drive());
             string file = File("a.bin", 10);
             drive.LockTray();
             Assert.Equal((int)STARBURN_RESULT_CODES.STARBURN_ERR_OBJECT_IS_BUSY, Code(() => drive.Eject()));
             drive.UnlockTray();
             drive.Eject();
-            var burner = new DataBurner();
+            var burner = ComEvents.Wrapper(new DataBurner());
             burner.AddFile(file);
             Assert.Equal((int)STARBURN_RESULT_CODES.STARBURN_ERR_DEVICE_NOT_READY, Code(() => burner.Burn(false, "V", "P", "A")));
             drive.Load();
             burner.Burn(false, "V", "P", "A");
             drive.Refresh();
-            new DriveInfo().Refresh();
-            new DiscInfo().Refresh();
+            ComEvents.Wrapper(new DriveInfo()).Refresh();
+            ComEvents.Wrapper(new DiscInfo()).Refresh();
         }
 
         [Fact]
         public void DataDiscIsBurnedWithProgressAndGrabbedBack()
         {
             string a = File("a.bin", 5000), b = File("docs/b.txt", 100);
-            var burner = new DataBurner();
+            var burner = ComEvents.Wrapper(new DataBurner());
             var progress = new List<int[]>();
             bool closed = false;
             var events = ComEvents.Provider<IDataBurnerEvents_Event>(burner);
@@ -118,7 +119,7 @@ namespace MisaFen.StarBurnX.Tests
         public void UdfDiscTakesTheHandlersAnswerToANameCollision()
         {
             string first = File("one/same.txt", 3000), second = File("two/same.txt", 200);
-            var burner = new UDFDataBurner();
+            var burner = ComEvents.Wrapper(new UDFDataBurner());
             var events = ComEvents.Provider<IUDFDataBurnerEvents_Event>(burner);
             string existing = null;
             events.OnNameCollision += (string existingPath, string addingPath, ref string name) =>
@@ -142,7 +143,7 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void AudioCdWritesOneTrackPerFile()
         {
-            var burner = new AudioBurner();
+            var burner = ComEvents.Wrapper(new AudioBurner());
             var tracks = new List<int>();
             ComEvents.Provider<IAudioBurnerEvents_Event>(burner).OnTrackWriteBegin += tracks.Add;
             burner.AddFile(File("one.wav", 4000));
@@ -175,28 +176,28 @@ namespace MisaFen.StarBurnX.Tests
             switch (kind)
             {
                 case "image":
-                    var image = new ImageBurner();
+                    var image = ComEvents.Wrapper(new ImageBurner());
                     var imageEvents = ComEvents.Provider<IImageBurnerEvents_Event>(image);
                     imageEvents.OnProgress += (p, t) => progress++;
                     imageEvents.OnTestWriteDisabled += (ref bool c) => { asked = true; c = cancel; };
                     burn = image.Burn;
                     break;
                 case "dvd-video":
-                    var dvd = new DVDVideoBurner();
+                    var dvd = ComEvents.Wrapper(new DVDVideoBurner());
                     var dvdEvents = ComEvents.Provider<IDvdVideoBurnerEvents_Event>(dvd);
                     dvdEvents.OnProgress += (p, t) => progress++;
                     dvdEvents.OnTestWriteDisabled += (ref bool c) => { asked = true; c = cancel; };
                     burn = test => dvd.Burn(test, "DVD", "P", "A");
                     break;
                 case "video cd":
-                    var vcd = new VideoCDBurner();
+                    var vcd = ComEvents.Wrapper(new VideoCDBurner());
                     var vcdEvents = ComEvents.Provider<IVideoCdBurnerEvents_Event>(vcd);
                     vcdEvents.OnProgress += (p, t) => progress++;
                     vcdEvents.OnTestWriteDisabled += (ref bool c) => { asked = true; c = cancel; };
                     burn = vcd.Burn;
                     break;
                 default:
-                    var svcd = new SuperVideoCdBurner();
+                    var svcd = ComEvents.Wrapper(new SuperVideoCdBurner());
                     var svcdEvents = ComEvents.Provider<ISuperVideoCdBurnerEvents_Event>(svcd);
                     svcdEvents.OnProgress += (p, t) => progress++;
                     svcdEvents.OnTestWriteDisabled += (ref bool c) => { asked = true; c = cancel; };
@@ -215,11 +216,11 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void EraseEmptiesTheDiscAndEraseLastSessionDropsOne()
         {
-            var burner = new DataBurner();
+            var burner = ComEvents.Wrapper(new DataBurner());
             burner.AddFile(File("a.bin", 10));
             burner.Burn(false, "V", "P", "A");
             burner.Burn(false, "V", "P", "A");
-            var eraser = new DiscEraser();
+            var eraser = ComEvents.Wrapper(new DiscEraser());
             eraser.EraseLastSession();
             Assert.Equal(10, Grab(1).Length);
             Assert.Equal((int)STARBURN_RESULT_CODES.STARBURN_ERR_INCORRECT_TRACK_NUMBER, Code(() => Grab(2)));
@@ -234,7 +235,7 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void GrabberWritesATrackAndTheWholeDisc()
         {
-            var burner = new DataBurner();
+            var burner = ComEvents.Wrapper(new DataBurner());
             string a = File("a.bin", 3000);
             burner.AddFile(a);
             burner.Burn(false, "V", "P", "A");
@@ -243,7 +244,7 @@ namespace MisaFen.StarBurnX.Tests
             burner.AddFile(b);
             burner.Burn(false, "V", "P", "A");
 
-            var grabber = new Grabber();
+            var grabber = ComEvents.Wrapper(new Grabber());
             int progress = 0;
             ComEvents.Provider<IGrabberEvents_Event>(grabber).OnProgress += (done, total) => progress++;
             string track = Path.Combine(dir, "track2.bin"), disc = Path.Combine(dir, "disc.bin");
@@ -257,7 +258,7 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void ComErrorsReachTheCallerWithTheirStarBurnCode()
         {
-            var burner = new DataBurner();
+            var burner = ComEvents.Wrapper(new DataBurner());
             Assert.Equal((int)STARBURN_RESULT_CODES.STARBURN_ERR_FILE_NOT_FOUND, Code(() => burner.AddFile(Path.Combine(dir, "missing"))));
             Assert.Equal((int)STARBURN_RESULT_CODES.STARBURN_ERR_INCORRECT_TRACK_NUMBER, Code(() => burner.ImportTrack(3)));
 
@@ -275,7 +276,7 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void FileAndFolderNamesFollowTheirOwnRules()
         {
-            var burner = new DataBurner();
+            var burner = ComEvents.Wrapper(new DataBurner());
             Assert.True(burner.CheckFileName("report.txt", false));
             Assert.False(burner.CheckFileName("report.txt", true));
             Assert.True(burner.CheckFileName("reports", true));
@@ -285,7 +286,7 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void DataFilesRemoveByIndexAndByNameAndClear()
         {
-            var files = new DataFiles();
+            var files = ComEvents.Wrapper(new DataFiles());
             Assert.Equal((int)STARBURN_RESULT_CODES.STARBURN_ERR_INDEX_OUT_OF_RANGE, Code(() => files.Remove(0)));
             Assert.Equal((int)STARBURN_RESULT_CODES.STARBURN_ERR_INDEX_OUT_OF_RANGE, Code(() => files.Remove("a.txt")));
             files.Clear();

@@ -16,8 +16,13 @@ namespace MisaFen.StarBurnX.Tests
     /// call Marshal.ReleaseComObject on it when the last handler goes, which Mono refuses for a
     /// plain managed object. Run with LD_LIBRARY_PATH pointing at stubs/ole32 (libole32.so).
     /// </summary>
-    public class EventRelayTests
+    public class EventRelayTests : IDisposable
     {
+        public void Dispose()
+        {
+            ComEvents.ReleaseWrappers();
+        }
+
         /// <summary>Every IXxxEvents_Event interface of the assembly; the assertion keeps the list honest.</summary>
         static readonly Type[] EventInterfaces = typeof(IDataBurnerEvents_Event).Assembly.GetTypes()
             .Where(t => t.IsInterface && t.IsDefined(typeof(ComEventInterfaceAttribute), false))
