@@ -26,6 +26,7 @@ namespace EngineStandIn
         private const int ClsctxInprocServer = 1;
         private const int RegclsMultipleUse = 1;
         private static readonly List<ClassFactory> factories = new List<ClassFactory>();
+        private static bool registered;
 
         [DllImport("ole32.dll")]
         private static extern int CoRegisterClassObject(ref Guid clsid, [MarshalAs(UnmanagedType.IUnknown)] object factory, int ctx, int flags, out int cookie);
@@ -34,8 +35,9 @@ namespace EngineStandIn
         {
             lock (factories)
             {
-                if (factories.Count > 0)
+                if (registered)
                     return;
+                registered = true;
                 Register(typeof(StarBurnXClass), () => new StarBurnXObject());
                 Register(typeof(DriveClass), () => new DriveObject());
                 Register(typeof(DriveInfoClass), () => new DriveInfoObject());
@@ -54,7 +56,10 @@ namespace EngineStandIn
             }
         }
 
-        private static void Register(Type coclass, Func<object> make)
+        /// <summary>
+        /// Registers a class factory that answers "new" on the coclass with an object from make.
+        /// </summary>
+        public static void Register(Type coclass, Func<object> make)
         {
             var factory = new ClassFactory(make);
             Guid clsid = coclass.GUID;
@@ -62,7 +67,8 @@ namespace EngineStandIn
             int hr = CoRegisterClassObject(ref clsid, factory, ClsctxInprocServer, RegclsMultipleUse, out cookie);
             if (hr < 0)
                 throw new COMException("CoRegisterClassObject failed for " + coclass.Name, hr);
-            factories.Add(factory);
+            lock (factories)
+                factories.Add(factory);
         }
     }
 

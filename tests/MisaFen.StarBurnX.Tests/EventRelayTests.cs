@@ -351,50 +351,25 @@ namespace MisaFen.StarBurnX.Tests
         }
 
         /// <summary>
-        /// Hands out a managed connection point as a real RCW: a class factory registered with the
-        /// COM library stand-in for a test-only CLSID answers with the managed object's CCW, so
-        /// `new ConnectionPointRcw()` is a COM object whose calls reach that managed object, and
+        /// Hands out a managed connection point as a real RCW: the engine stand-in's class factory,
+        /// registered with the COM library stand-in for a test-only CLSID, answers with the managed
+        /// object's CCW, so `new ConnectionPointRcw()` is a COM object whose calls reach that managed object, and
         /// Marshal.ReleaseComObject on it works (and lowers the CCW's reference count).
         /// </summary>
         static class ConnectionPoints
         {
-            [ComImport, Guid("00000001-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-            interface IClassFactory
-            {
-                void CreateInstance(IntPtr outer, ref Guid riid, out IntPtr ppv);
-                void LockServer(bool fLock);
-            }
-
             [ComImport, Guid("3C6F2E71-9B0D-4E5A-8F1C-7A2D5B6E9C04")]
             class ConnectionPointRcw { }
 
-            sealed class Factory : IClassFactory
-            {
-                public void CreateInstance(IntPtr outer, ref Guid riid, out IntPtr ppv)
-                {
-                    IntPtr unk = Marshal.GetIUnknownForObject(next);
-                    try { Marshal.ThrowExceptionForHR(Marshal.QueryInterface(unk, ref riid, out ppv)); }
-                    finally { Marshal.Release(unk); }
-                }
-                public void LockServer(bool fLock) { }
-            }
-
-            [DllImport("ole32.dll")]
-            static extern int CoRegisterClassObject(ref Guid clsid, [MarshalAs(UnmanagedType.IUnknown)] object factory,
-                                                    int ctx, int flags, out int cookie);
-
-            static Factory factory;
+            static bool registered;
             static object next;
 
             public static object Wrap(object managed)
             {
-                if (factory == null)
+                if (!registered)
                 {
-                    Guid clsid = typeof(ConnectionPointRcw).GUID;
-                    int cookie;
-                    var f = new Factory();
-                    Marshal.ThrowExceptionForHR(CoRegisterClassObject(ref clsid, f, 1 /* INPROC_SERVER */, 1 /* MULTIPLEUSE */, out cookie));
-                    factory = f;
+                    EngineStandIn.Registration.Register(typeof(ConnectionPointRcw), () => next);
+                    registered = true;
                 }
                 next = managed;
                 try { return new ConnectionPointRcw(); }
