@@ -17,8 +17,7 @@ namespace MisaFen.StarBurnX
 
         /// <summary>
         /// Unadvises every sink still listed and lets go of the connection point, as removing the last
-        /// handler does. A connection point served by managed code in this process is no COM object
-        /// and has no reference count to release.
+        /// handler does.
         /// </summary>
         private void Cleanup()
         {
@@ -27,7 +26,7 @@ namespace MisaFen.StarBurnX
                 if (m_ConnectionPoint == null) return;
                 foreach (IAudioBurnerEvents_SinkHelper sink in m_aEventSinkHelpers)
                     m_ConnectionPoint.Unadvise(sink.m_dwCookie);
-                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
             }
@@ -48,8 +47,7 @@ namespace MisaFen.StarBurnX
 
         /// <summary>
         /// Unadvises every sink still listed and lets go of the connection point, as removing the last
-        /// handler does. A connection point served by managed code in this process is no COM object
-        /// and has no reference count to release.
+        /// handler does.
         /// </summary>
         private void Cleanup()
         {
@@ -58,7 +56,7 @@ namespace MisaFen.StarBurnX
                 if (m_ConnectionPoint == null) return;
                 foreach (IDataBurnerEvents_SinkHelper sink in m_aEventSinkHelpers)
                     m_ConnectionPoint.Unadvise(sink.m_dwCookie);
-                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
             }
@@ -73,8 +71,7 @@ namespace MisaFen.StarBurnX
 
         /// <summary>
         /// Unadvises every sink still listed and lets go of the connection point, as removing the last
-        /// handler does. A connection point served by managed code in this process is no COM object
-        /// and has no reference count to release.
+        /// handler does.
         /// </summary>
         private void Cleanup()
         {
@@ -83,7 +80,7 @@ namespace MisaFen.StarBurnX
                 if (m_ConnectionPoint == null) return;
                 foreach (IGrabberEvents_SinkHelper sink in m_aEventSinkHelpers)
                     m_ConnectionPoint.Unadvise(sink.m_dwCookie);
-                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
             }
@@ -103,8 +100,7 @@ namespace MisaFen.StarBurnX
 
         /// <summary>
         /// Unadvises every sink still listed and lets go of the connection point, as removing the last
-        /// handler does. A connection point served by managed code in this process is no COM object
-        /// and has no reference count to release.
+        /// handler does.
         /// </summary>
         private void Cleanup()
         {
@@ -113,7 +109,7 @@ namespace MisaFen.StarBurnX
                 if (m_ConnectionPoint == null) return;
                 foreach (IImageBurnerEvents_SinkHelper sink in m_aEventSinkHelpers)
                     m_ConnectionPoint.Unadvise(sink.m_dwCookie);
-                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
             }
@@ -128,8 +124,7 @@ namespace MisaFen.StarBurnX
 
         /// <summary>
         /// Unadvises every sink still listed and lets go of the connection point, as removing the last
-        /// handler does. A connection point served by managed code in this process is no COM object
-        /// and has no reference count to release.
+        /// handler does.
         /// </summary>
         private void Cleanup()
         {
@@ -138,7 +133,7 @@ namespace MisaFen.StarBurnX
                 if (m_ConnectionPoint == null) return;
                 foreach (IVideoCdBurnerEvents_SinkHelper sink in m_aEventSinkHelpers)
                     m_ConnectionPoint.Unadvise(sink.m_dwCookie);
-                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
             }

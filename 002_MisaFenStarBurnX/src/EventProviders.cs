@@ -11,8 +11,7 @@ namespace MisaFen.StarBurnX
 
         /// <summary>
         /// Unadvises every sink still listed and lets go of the connection point, as removing the last
-        /// handler does. A connection point served by managed code in this process is no COM object
-        /// and has no reference count to release.
+        /// handler does.
         /// </summary>
         private void Cleanup()
         {
@@ -21,7 +20,7 @@ namespace MisaFen.StarBurnX
                 if (m_ConnectionPoint == null) return;
                 foreach (IDiscEraserEvents_SinkHelper sink in m_aEventSinkHelpers)
                     m_ConnectionPoint.Unadvise(sink.m_dwCookie);
-                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
             }
@@ -40,8 +39,7 @@ namespace MisaFen.StarBurnX
 
         /// <summary>
         /// Unadvises every sink still listed and lets go of the connection point, as removing the last
-        /// handler does. A connection point served by managed code in this process is no COM object
-        /// and has no reference count to release.
+        /// handler does.
         /// </summary>
         private void Cleanup()
         {
@@ -50,7 +48,7 @@ namespace MisaFen.StarBurnX
                 if (m_ConnectionPoint == null) return;
                 foreach (IDvdVideoBurnerEvents_SinkHelper sink in m_aEventSinkHelpers)
                     m_ConnectionPoint.Unadvise(sink.m_dwCookie);
-                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
             }
@@ -65,8 +63,7 @@ namespace MisaFen.StarBurnX
 
         /// <summary>
         /// Unadvises every sink still listed and lets go of the connection point, as removing the last
-        /// handler does. A connection point served by managed code in this process is no COM object
-        /// and has no reference count to release.
+        /// handler does.
         /// </summary>
         private void Cleanup()
         {
@@ -75,7 +72,7 @@ namespace MisaFen.StarBurnX
                 if (m_ConnectionPoint == null) return;
                 foreach (ISuperVideoCdBurnerEvents_SinkHelper sink in m_aEventSinkHelpers)
                     m_ConnectionPoint.Unadvise(sink.m_dwCookie);
-                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
             }
@@ -86,8 +83,7 @@ namespace MisaFen.StarBurnX
     {
         /// <summary>
         /// Unadvises every sink still listed and lets go of the connection point, as removing the last
-        /// handler does. A connection point served by managed code in this process is no COM object
-        /// and has no reference count to release.
+        /// handler does.
         /// </summary>
         private void Cleanup()
         {
@@ -96,7 +92,7 @@ namespace MisaFen.StarBurnX
                 if (m_ConnectionPoint == null) return;
                 foreach (IUDFDataBurnerEvents_SinkHelper sink in m_aEventSinkHelpers)
                     m_ConnectionPoint.Unadvise(sink.m_dwCookie);
-                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
             }

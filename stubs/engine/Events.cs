@@ -65,12 +65,12 @@ namespace EngineStandIn
 
         void ComTypes.IConnectionPointContainer.FindConnectionPoint(ref Guid riid, out ComTypes.IConnectionPoint ppCP)
         {
-            ppCP = Find(riid);
+            ppCP = (ComTypes.IConnectionPoint)ConnectionPoints.Wrap(Find(riid));
         }
 
         void UCOMIConnectionPointContainer.FindConnectionPoint(ref Guid riid, out UCOMIConnectionPoint ppCP)
         {
-            ppCP = Find(riid);
+            ppCP = (UCOMIConnectionPoint)ConnectionPoints.Wrap(Find(riid));
         }
 
         void ComTypes.IConnectionPointContainer.EnumConnectionPoints(out ComTypes.IEnumConnectionPoints ppEnum)
@@ -152,6 +152,26 @@ namespace EngineStandIn
         void UCOMIConnectionPoint.EnumConnections(out UCOMIEnumConnections ppEnum)
         {
             throw Errors.NotImplemented();
+        }
+    }
+
+    /// <summary>
+    /// Hands out a connection point served by managed code as a COM object, as the engine hands out
+    /// its own: the COM library stand-in wraps it in a native proxy that forwards each call to it,
+    /// so Marshal.ReleaseComObject on what the caller gets works.
+    /// </summary>
+    public static class ConnectionPoints
+    {
+        [DllImport("ole32.dll")]
+        private static extern int ConnectionPointProxy(ComTypes.IConnectionPoint inner, [MarshalAs(UnmanagedType.IUnknown)] out object proxy);
+
+        public static object Wrap(ComTypes.IConnectionPoint point)
+        {
+            object proxy;
+            int hr = ConnectionPointProxy(point, out proxy);
+            if (hr < 0)
+                throw new COMException("ConnectionPointProxy failed", hr);
+            return proxy;
         }
     }
 }

@@ -59,7 +59,7 @@ namespace EngineStandIn
         /// <summary>
         /// Registers a class factory that answers "new" on the coclass with an object from make.
         /// </summary>
-        public static void Register(Type coclass, Func<object> make)
+        private static void Register(Type coclass, Func<object> make)
         {
             var factory = new ClassFactory(make);
             Guid clsid = coclass.GUID;

@@ -12,9 +12,9 @@ namespace MisaFen.StarBurnX.Tests
     /// <summary>
     /// The event providers and sink helpers relay a COM source's events to .NET
     /// handlers. The source here is a connection point container of the test's own. Its connection
-    /// point is handed to the provider as a real RCW (see ConnectionPoints), because the providers
-    /// call Marshal.ReleaseComObject on it when the last handler goes, which Mono refuses for a
-    /// plain managed object. Run with LD_LIBRARY_PATH pointing at stubs/ole32 (libole32.so).
+    /// point is handed to the provider as a COM object by the engine stand-in's ConnectionPoints,
+    /// because the providers call Marshal.ReleaseComObject on it when the last handler goes. Run
+    /// with LD_LIBRARY_PATH pointing at stubs/ole32 (libole32.so).
     /// </summary>
     public class EventRelayTests : IDisposable
     {
@@ -202,11 +202,11 @@ namespace MisaFen.StarBurnX.Tests
                     Delegate first = Recording(e.EventHandlerType, "first", calls);
                     e.AddEventHandler(provider, first);
                     int cookie = source.Point.Sinks.Keys.Single();
-                    Assert.True(ConnectionPoints.References(source.Point) > 0, where);
+                    Assert.True(References(source.Point) > 0, where);
 
                     e.RemoveEventHandler(provider, first);
                     Assert.Equal(new[] { cookie }, source.Point.Unadvised);
-                    Assert.True(ConnectionPoints.References(source.Point) == 0, where + ": connection point not released");
+                    Assert.True(References(source.Point) == 0, where + ": connection point not released");
 
                     e.AddEventHandler(provider, Recording(e.EventHandlerType, "later", calls));
                     Assert.True(source.Finds == 2, where + ": FindConnectionPoint not called again");
@@ -235,7 +235,7 @@ namespace MisaFen.StarBurnX.Tests
                 ((IDisposable)provider).Dispose();
                 Assert.Equal(cookies.OrderBy(c => c), source.Point.Unadvised.OrderBy(c => c));
                 Assert.True(source.Point.Sinks.Count == 0, evt.Name);
-                Assert.True(ConnectionPoints.References(source.Point) == 0, evt.Name + ": connection point not released");
+                Assert.True(References(source.Point) == 0, evt.Name + ": connection point not released");
                 GC.KeepAlive(source);
             }
         }
@@ -298,7 +298,7 @@ namespace MisaFen.StarBurnX.Tests
                 if (riid != Interface.GUID)
                     throw new COMException("no connection point for " + riid, unchecked((int)0x80040200)); // CONNECT_E_NOCONNECTION
                 Finds++;
-                return ConnectionPoints.Wrap(Point);
+                return EngineStandIn.ConnectionPoints.Wrap(Point);
             }
 
             void IConnectionPointContainer.FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) { ppCP = (IConnectionPoint)Find(riid); }
@@ -350,37 +350,10 @@ namespace MisaFen.StarBurnX.Tests
             public void EnumConnections(out UCOMIEnumConnections ppEnum) { throw new NotImplementedException(); }
         }
 
-        /// <summary>
-        /// Hands out a managed connection point as a real RCW: the engine stand-in's class factory,
-        /// registered with the COM library stand-in for a test-only CLSID, answers with the managed
-        /// object's CCW, so `new ConnectionPointRcw()` is a COM object whose calls reach that managed object, and
-        /// Marshal.ReleaseComObject on it works (and lowers the CCW's reference count).
-        /// </summary>
-        static class ConnectionPoints
+        /// <summary>References held on the managed object's CCW, i.e. by COM objects not yet released.</summary>
+        static int References(object managed)
         {
-            [ComImport, Guid("3C6F2E71-9B0D-4E5A-8F1C-7A2D5B6E9C04")]
-            class ConnectionPointRcw { }
-
-            static bool registered;
-            static object next;
-
-            public static object Wrap(object managed)
-            {
-                if (!registered)
-                {
-                    EngineStandIn.Registration.Register(typeof(ConnectionPointRcw), () => next);
-                    registered = true;
-                }
-                next = managed;
-                try { return new ConnectionPointRcw(); }
-                finally { next = null; }
-            }
-
-            /// <summary>References held on the managed object's CCW, i.e. by RCWs not yet released.</summary>
-            public static int References(object managed)
-            {
-                return Marshal.Release(Marshal.GetIUnknownForObject(managed));
-            }
+            return Marshal.Release(Marshal.GetIUnknownForObject(managed));
         }
     }
 }
