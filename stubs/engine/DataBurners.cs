@@ -328,7 +328,7 @@ namespace EngineStandIn
 
         protected override void Progress(int sectorsWritten, int totalSectors)
         {
-            Raise<IUDFDataBurnerEvents>(sink => sink.OnProgress(sectorsWritten, totalSectors));
+            Raise<IUDFDataBurnerEvents>(sink => sink.OnProgress((int)(100L * sectorsWritten / totalSectors), 0));
         }
 
         protected override void Buffer(int percent)
@@ -338,7 +338,7 @@ namespace EngineStandIn
 
         protected override void VerifyProgress(int bytesDone, int bytesTotal)
         {
-            Raise<IUDFDataBurnerEvents>(sink => sink.OnVerify(bytesDone, bytesTotal));
+            Raise<IUDFDataBurnerEvents>(sink => sink.OnVerify((int)(100L * bytesDone / bytesTotal), 0));
         }
 
         protected override void CloseSessionBegin()

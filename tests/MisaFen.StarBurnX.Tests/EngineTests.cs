@@ -128,15 +128,15 @@ namespace MisaFen.StarBurnX.Tests
                 name = "renamed.txt";
                 return STARBURN_NAME_COLLISION_SOLUTION.STARBURN_NAME_COLLISION_RENAME_NEW;
             };
-            int progress = 0;
-            events.OnProgress += (done, total) => progress++;
+            var percents = new List<int>();
+            events.OnProgress += (percent, timeRemaining) => percents.Add(percent);
             burner.AddFile(first);
             burner.AddFile(second);
             burner.Burn(false, "UDF");
 
             Assert.Equal("same.txt", Path.GetFileName(existing));
             Assert.NotNull(burner.GetFileObject("renamed.txt"));
-            Assert.Equal(Sectors(3000, 200), progress);
+            Assert.Equal(new[] { 33, 66, 100 }, percents); // 2 + 1 sectors
             Assert.Equal(System.IO.File.ReadAllBytes(first).Concat(System.IO.File.ReadAllBytes(second)), Grab(1));
         }
 
