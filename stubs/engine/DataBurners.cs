@@ -149,9 +149,9 @@ namespace EngineStandIn
             root.Add(new FileObject(Path.GetFileName(ImageFileName), bytes), ImageFileName);
         }
 
+        /// <summary>The tree is never locked.</summary>
         public void UnlockFileSystem()
         {
-            throw Errors.NotImplemented();
         }
 
         public void SetCustomFileDateTime(DateTime newDateVal)
@@ -257,9 +257,12 @@ namespace EngineStandIn
             SaveImage(FileName);
         }
 
+        /// <summary>The next writable address may not lie in the sectors the disc already holds.</summary>
         public void SetNWA(int pVal)
         {
-            throw Errors.NotImplemented();
+            lock (Disc.Sync)
+                if (pVal >= 0 && pVal < Disc.Tracks().Sum(track => track.Sectors))
+                    throw Errors.Make(STARBURN_RESULT_CODES.STARBURN_ERR_WRONG_LBA_ADDRESS);
         }
 
         protected override bool TestWriteDisabled()
