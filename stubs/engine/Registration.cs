@@ -26,7 +26,6 @@ namespace EngineStandIn
         private const int ClsctxInprocServer = 1;
         private const int RegclsMultipleUse = 1;
         private static readonly List<ClassFactory> factories = new List<ClassFactory>();
-        private static bool registered;
 
         [DllImport("ole32.dll")]
         private static extern int CoRegisterClassObject(ref Guid clsid, [MarshalAs(UnmanagedType.IUnknown)] object factory, int ctx, int flags, out int cookie);
@@ -35,9 +34,8 @@ namespace EngineStandIn
         {
             lock (factories)
             {
-                if (registered)
+                if (factories.Count > 0)
                     return;
-                registered = true;
                 Register(typeof(StarBurnXClass), () => new StarBurnXObject());
                 Register(typeof(DriveClass), () => new DriveObject());
                 Register(typeof(DriveInfoClass), () => new DriveInfoObject());
@@ -56,9 +54,6 @@ namespace EngineStandIn
             }
         }
 
-        /// <summary>
-        /// Registers a class factory that answers "new" on the coclass with an object from make.
-        /// </summary>
         private static void Register(Type coclass, Func<object> make)
         {
             var factory = new ClassFactory(make);
@@ -67,8 +62,7 @@ namespace EngineStandIn
             int hr = CoRegisterClassObject(ref clsid, factory, ClsctxInprocServer, RegclsMultipleUse, out cookie);
             if (hr < 0)
                 throw new COMException("CoRegisterClassObject failed for " + coclass.Name, hr);
-            lock (factories)
-                factories.Add(factory);
+            factories.Add(factory);
         }
     }
 
