@@ -93,6 +93,9 @@ namespace MisaFen.StarBurnX {
             remove {
                 System.Threading.Monitor.Enter(this);
                 try {
+                    if ((this.m_aEventSinkHelpers == null)) {
+                        return;
+                    }
                     int tempIndex = 0;
                     // Count is read before the removal, so tempCount <= 1 below means this helper
                     // was the only one in the list. For example, with one handler of any event
@@ -155,6 +158,9 @@ namespace MisaFen.StarBurnX {
             remove {
                 System.Threading.Monitor.Enter(this);
                 try {
+                    if ((this.m_aEventSinkHelpers == null)) {
+                        return;
+                    }
                     int tempIndex = 0;
                     // The count is taken before removal; a value of 1 means this is the last
                     // helper across all events.
@@ -205,6 +211,9 @@ namespace MisaFen.StarBurnX {
             remove {
                 System.Threading.Monitor.Enter(this);
                 try {
+                    if ((this.m_aEventSinkHelpers == null)) {
+                        return;
+                    }
                     int tempIndex = 0;
                     int tempCount = this.m_aEventSinkHelpers.Count;
                     while ((tempIndex < tempCount)) {
@@ -253,6 +262,9 @@ namespace MisaFen.StarBurnX {
             remove {
                 System.Threading.Monitor.Enter(this);
                 try {
+                    if ((this.m_aEventSinkHelpers == null)) {
+                        return;
+                    }
                     int tempIndex = 0;
                     int tempCount = this.m_aEventSinkHelpers.Count;
                     while ((tempIndex < tempCount)) {
@@ -301,6 +313,9 @@ namespace MisaFen.StarBurnX {
             remove {
                 System.Threading.Monitor.Enter(this);
                 try {
+                    if ((this.m_aEventSinkHelpers == null)) {
+                        return;
+                    }
                     int tempIndex = 0;
                     int tempCount = this.m_aEventSinkHelpers.Count;
                     while ((tempIndex < tempCount)) {
@@ -349,6 +364,9 @@ namespace MisaFen.StarBurnX {
             remove {
                 System.Threading.Monitor.Enter(this);
                 try {
+                    if ((this.m_aEventSinkHelpers == null)) {
+                        return;
+                    }
                     int tempIndex = 0;
                     int tempCount = this.m_aEventSinkHelpers.Count;
                     while ((tempIndex < tempCount)) {
@@ -397,6 +415,9 @@ namespace MisaFen.StarBurnX {
             remove {
                 System.Threading.Monitor.Enter(this);
                 try {
+                    if ((this.m_aEventSinkHelpers == null)) {
+                        return;
+                    }
                     int tempIndex = 0;
                     int tempCount = this.m_aEventSinkHelpers.Count;
                     while ((tempIndex < tempCount)) {
@@ -445,6 +466,9 @@ namespace MisaFen.StarBurnX {
             remove {
                 System.Threading.Monitor.Enter(this);
                 try {
+                    if ((this.m_aEventSinkHelpers == null)) {
+                        return;
+                    }
                     int tempIndex = 0;
                     int tempCount = this.m_aEventSinkHelpers.Count;
                     while ((tempIndex < tempCount)) {

@@ -58,6 +58,7 @@ namespace MisaFen.StarBurnX {
     public void remove_OnTestWriteDisabled(ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler handler)  {
       System.Threading.Monitor.Enter(this);
       try {
+        if (m_aEventSinkHelpers == null) return;
         int tmp0;
         unchecked {
           tmp0 = m_aEventSinkHelpers.Count;
@@ -131,6 +132,7 @@ namespace MisaFen.StarBurnX {
     public void remove_OnBuffer(ISuperVideoCdBurnerEvents_OnBufferEventHandler handler)  {
       System.Threading.Monitor.Enter(this);
       try {
+        if (m_aEventSinkHelpers == null) return;
         int tmp0;
         unchecked {
           tmp0 = m_aEventSinkHelpers.Count;
@@ -197,6 +199,7 @@ namespace MisaFen.StarBurnX {
     public void remove_OnProgress(ISuperVideoCdBurnerEvents_OnProgressEventHandler handler)  {
       System.Threading.Monitor.Enter(this);
       try {
+        if (m_aEventSinkHelpers == null) return;
         int tmp0;
         unchecked {
           tmp0 = m_aEventSinkHelpers.Count;

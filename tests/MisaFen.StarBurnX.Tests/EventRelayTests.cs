@@ -200,6 +200,7 @@ namespace MisaFen.StarBurnX.Tests
                     object provider = ComEvents.Provider(evt, source);
                     var calls = new List<string>();
                     Delegate first = Recording(e.EventHandlerType, "first", calls);
+                    e.RemoveEventHandler(provider, first);
                     e.AddEventHandler(provider, first);
                     int cookie = source.Point.Sinks.Keys.Single();
                     Assert.True(References(source.Point) > 0, where);
@@ -207,6 +208,7 @@ namespace MisaFen.StarBurnX.Tests
                     e.RemoveEventHandler(provider, first);
                     Assert.Equal(new[] { cookie }, source.Point.Unadvised);
                     Assert.True(References(source.Point) == 0, where + ": connection point not released");
+                    e.RemoveEventHandler(provider, first);
 
                     e.AddEventHandler(provider, Recording(e.EventHandlerType, "later", calls));
                     Assert.True(source.Finds == 2, where + ": FindConnectionPoint not called again");
