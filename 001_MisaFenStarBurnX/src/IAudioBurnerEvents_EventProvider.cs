@@ -431,8 +431,8 @@ namespace MisaFen.StarBurnX
 
 		public void Dispose()
 		{
-			// Cleanup unadvises the sinks now, and SuppressFinalize stops the garbage collector from
-			// running it a second time.
+			// Cleanup unadvises the sinks now. The class has no finalizer, so SuppressFinalize has
+			// nothing to skip.
 			Cleanup();
 			GC.SuppressFinalize(this);
 			return;

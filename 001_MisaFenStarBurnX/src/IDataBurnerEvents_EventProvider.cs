@@ -446,8 +446,8 @@ namespace MisaFen.StarBurnX {
             return;
         }
         /// <summary>
-        /// SuppressFinalize after the Cleanup call keeps the garbage collector from running the
-        /// finalizer a second time for this object.
+        /// Cleanup unadvises every sink now. The class has no finalizer, so SuppressFinalize has
+        /// nothing to skip.
         /// </summary>
         public void Dispose() { 
             this.Cleanup();

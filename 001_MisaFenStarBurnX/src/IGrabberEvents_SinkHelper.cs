@@ -263,11 +263,10 @@ namespace MisaFen.StarBurnX
         }
 
         /// <summary>
-        /// Cleanup runs before the instance is taken off the finalization queue.
+        /// Cleanup unadvises every sink now; nothing does it later, as there is no finalizer.
         /// </summary>
         public void Dispose()
         {
-            // Suppressing after the direct call keeps the GC from finalizing twice.
             Cleanup();
             GC.SuppressFinalize(this);
         }

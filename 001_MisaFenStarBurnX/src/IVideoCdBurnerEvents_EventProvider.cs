@@ -266,7 +266,7 @@ namespace MisaFen.StarBurnX
 
 		public void Dispose()
 		{
-			// Runs cleanup now and prevents a second run by the garbage collector.
+			// Runs cleanup now; there is no finalizer to run it later.
 			Cleanup();
 			GC.SuppressFinalize(this);
 			return;

@@ -446,8 +446,7 @@ namespace MisaFen.StarBurnX
 
 
         /// <summary>
-        /// Runs Cleanup, then asks the GC to skip finalizing this object, so a disposed provider is
-        /// not finalized later.
+        /// Runs Cleanup. The class has no finalizer, so SuppressFinalize has nothing to skip.
         /// </summary>
         public void Dispose()
         {

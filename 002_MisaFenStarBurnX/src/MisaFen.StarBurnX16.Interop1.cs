@@ -503,8 +503,8 @@ namespace MisaFen.StarBurnX {
 
         public void Dispose() {
             this.Cleanup();
-            // Cleanup runs first. After an explicit Dispose the instance is then taken off the
-            // finalization queue.
+            // Cleanup runs first. The class has no finalizer, so SuppressFinalize has nothing to
+            // skip.
             System.GC.SuppressFinalize(this);
         }
     }
