@@ -329,4 +329,436 @@ namespace MisaFen.StarBurnX
         public virtual extern event IGrabberEvents_OnFileCompressingProgressEventHandler OnFileCompressingProgress;
         public virtual extern event IGrabberEvents_OnBadBlockHitEventHandler OnBadBlockHit;
     }
+
+    /// <summary>
+    /// The GUID is the CLSID. With FCanCreate, "new SuperVideoCdBurnerClass()" creates the COM
+    /// object under this id, so changing the GUID stops creation.
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("5C7AED05-A231-4EF8-92B9-1172BE5BE54A")]
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
+    [ComSourceInterfacesAttribute(typeof(ISuperVideoCdBurnerEvents))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
+    public class SuperVideoCdBurnerClass : ISuperVideoCdBurner, SuperVideoCdBurner, ISuperVideoCdBurnerEvents_Event {
+
+        /// <summary>
+        /// A ComImport class may declare only extern members. Each call goes to the COM object, so
+        /// no managed body can be added here.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(4)]
+        public virtual extern void Cancel();
+
+        /// <summary>
+        /// Extern members with InternalCall carry no body; the runtime forwards each call to the
+        /// native component through the listed interfaces, so parameter order and types must match
+        /// the type library exactly.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(7)]
+        public virtual extern void Burn([In()] bool TestBurn);
+
+        public virtual extern event ISuperVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event ISuperVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
+        public virtual extern event ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+    }
+
+    /// <summary>
+    /// This is the entry object. Initialize or InitializeEx takes the licence string, and other
+    /// calls can fail with the licence or not-initialised codes from 1280 up.
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("B756C224-A1EA-44F8-95C1-9F726040C800")]
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
+    public class StarBurnXClass : IStarBurnX2, StarBurnX {
+
+        /// <summary>
+        /// Initialize with the licence must run before the other objects are used; calls on an
+        /// uninitialized component report STARBURN_ERR_COMPONENT_NOT_INITIALIZED, and a rejected
+        /// licence reports STARBURN_ERR_INVALID_LICENSE.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(1)]
+        public virtual extern void Initialize([In()] [MarshalAs(UnmanagedType.BStr)] string license);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(2)]
+        public virtual extern void Uninitialize();
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(3)]
+        public virtual extern void Refresh();
+
+        /// <summary>
+        /// Same as Initialize but chooses the device transport; an unavailable transport reports
+        /// STARBURN_ERR_TRANSPORT_NOT_SUPPORTED.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(8)]
+        public virtual extern void InitializeEx([In()] [MarshalAs(UnmanagedType.BStr)] string license, [In()] STARBURN_TRANSPORT transport);
+
+        /// <summary>
+        /// The version parts come back as bytes, so each part lies between 0 and 255.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(9)]
+        public virtual extern bool CheckSPTDDriver(out byte majorVersion, out byte minorVersion);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(10)]
+        public virtual extern void GetVersion(out byte majorVersion, out byte minorVersion, out int starBurnXBuildID, out int sdkBuildID);
+    }
+
+    /// <summary>
+    /// This wrapper is not marked FCanCreate. The component supplies instances, and callers do not
+    /// construct them.
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("AE860CE7-C15E-4B9C-BA5B-2EB38369E4AF")]
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
+    public class TracksClass : ITracks, Tracks, System.Collections.IEnumerable {
+
+        /// <summary>
+        /// DispId -4 is DISPID_NEWENUM. The custom marshaler wraps the returned IEnumVARIANT as an
+        /// IEnumerator so that foreach works over the tracks. The strong name has to resolve when
+        /// the program runs.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(-4)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
+            ", CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f" +
+            "11d50a3a")]
+        public virtual extern System.Collections.IEnumerator GetEnumerator();
+    }
+
+    /// <summary>
+    /// This wrapper is not marked FCanCreate either. Instances come from the component.
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("4EE12AA6-A781-490F-96DA-783969C58A1A")]
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
+    public class SessionsClass : ISessions, Sessions, System.Collections.IEnumerable {
+
+        /// <summary>
+        /// This uses the same DISPID_NEWENUM enumerator marshaling as the tracks collection. It
+        /// yields the sessions for foreach.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(-4)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
+            ", CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f" +
+            "11d50a3a")]
+        public virtual extern System.Collections.IEnumerator GetEnumerator();
+    }
+
+    /// <summary>
+    /// ComSourceInterfaces exposes the component's connection-point events as .NET events through
+    /// IVideoCdBurnerEvents_Event.
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("4019D36C-8251-4C2E-A287-CFAF19C2B548")]
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
+    [ComSourceInterfacesAttribute(typeof(IVideoCdBurnerEvents))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
+    public class VideoCDBurnerClass : IVideoCdBurner, VideoCDBurner, IVideoCdBurnerEvents_Event {
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(4)]
+        public virtual extern void Cancel();
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(7)]
+        public virtual extern void Burn([In()] bool TestBurn);
+
+        public virtual extern event IVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event IVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
+        public virtual extern event IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+    }
+
+    /// <summary>
+    /// This class implements both UDFDataBurner and IUDFDataBurner2. The events come in through
+    /// IUDFDataBurnerEvents_Event.
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("68E2A88C-EB6B-42BE-8979-9789B573CD1C")]
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
+    [ComSourceInterfacesAttribute(typeof(IUDFDataBurnerEvents))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
+    public class UDFDataBurnerClass : UDFDataBurner, IUDFDataBurner2, IUDFDataBurnerEvents_Event {
+
+        /// <summary>
+        /// Hidden members stay hidden from type library browsers but still take part in the
+        /// interface. Keep their DispIds and signatures unchanged.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(6)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        public virtual extern void IntRemoveFromTree([In()] int pVal);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(7)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        public virtual extern void IntDetach([In()] int pVal);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(52)]
+        public virtual extern void Remove();
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(8)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataFolder AddDirectory([In()] [MarshalAs(UnmanagedType.BStr)] string DirName);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(9)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IDataFile AddFile([In()] [MarshalAs(UnmanagedType.BStr)] string FileName);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(10)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataFolder CreateFolder([In()] [MarshalAs(UnmanagedType.BStr)] string Name);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(12)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IDataFile GetFileObject([In()] [MarshalAs(UnmanagedType.BStr)] string objectPath);
+
+        /// <summary>
+        /// The Ex overload takes a separate name for the directory on the disc. This name can
+        /// differ from the source directory name.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(36)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataFolder AddDirectoryEx([In()] [MarshalAs(UnmanagedType.BStr)] string DirName, [In()] [MarshalAs(UnmanagedType.BStr)] string DirNameOnMedia);
+
+        /// <summary>
+        /// The Ex overload takes a separate name for the file on the disc. This name can differ
+        /// from the source path.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(37)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern IDataFile AddFileEx([In()] [MarshalAs(UnmanagedType.BStr)] string FileName, [In()] [MarshalAs(UnmanagedType.BStr)] string FileNameOnMedia);
+
+        /// <summary>
+        /// VolumeName is the label written to the disc; when TestBurn is true the burn runs as a
+        /// test.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(18)]
+        public virtual extern void Burn([In()] bool TestBurn, [In()] [MarshalAs(UnmanagedType.BStr)] string VolumeName);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(19)]
+        public virtual extern void Verify();
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(20)]
+        public virtual extern void SaveImageFile([In()] [MarshalAs(UnmanagedType.BStr)] string FileName, [In()] [MarshalAs(UnmanagedType.BStr)] string VolumeName);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(21)]
+        public virtual extern void Cancel();
+
+        /// <summary>
+        /// A track number that is wrong can be reported as STARBURN_ERR_INCORRECT_TRACK_NUMBER.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(24)]
+        public virtual extern void ImportTrack(int TrackNumber);
+
+        /// <summary>
+        /// This is hidden like the other internal members. It must keep its place in the interface
+        /// even though callers are not meant to use it.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(26)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        public virtual extern void OnBeforeAddDirectory([In()] int pVal, [In()] [MarshalAs(UnmanagedType.BStr)] string pDirName);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(27)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        public virtual extern bool IntIsTreeBuilt([In()] int pKey);
+
+        /// <summary>
+        /// Hidden member called for edits on a locked tree; UnlockFileSystem is the public way to
+        /// release that lock.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(28)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        public virtual extern void OnEditLockedTree([In()] int pKey);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(34)]
+        public virtual extern void ImportImage([In()] [MarshalAs(UnmanagedType.BStr)] string ImageFileName);
+
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(40)]
+        public virtual extern void UnlockFileSystem();
+
+        /// <summary>
+        /// A DateTime crosses COM as an OLE Automation DATE, so its Kind is not carried to the
+        /// component.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(41)]
+        public virtual extern void SetCustomFileDateTime([In()] System.DateTime newDateVal);
+
+        /// <summary>
+        /// Plain bool parameters and results on these COM members marshal as VARIANT_BOOL.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(42)]
+        public virtual extern bool CheckFileName([In()] [MarshalAs(UnmanagedType.BStr)] string FileName, [In()] bool isFolder);
+
+        /// <summary>
+        /// FileName is passed in and back out as a BSTR, so the caller's string variable can be
+        /// replaced by the call.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(43)]
+        public virtual extern void CorrectFileName([In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string FileName, [In()] bool isFolder);
+
+        public virtual extern event IUDFDataBurnerEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event IUDFDataBurnerEvents_OnBufferEventHandler OnBuffer;
+        public virtual extern event IUDFDataBurnerEvents_OnNameCollisionEventHandler OnNameCollision;
+        public virtual extern event IUDFDataBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        public virtual extern event IUDFDataBurnerEvents_OnVerifyEventHandler OnVerify;
+        public virtual extern event IUDFDataBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
+        public virtual extern event IUDFDataBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
+        public virtual extern event IUDFDataBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
+    }
+
+    /// <summary>
+    /// The coclass is creatable (TypeLibType 2) and has no class interface (ClassInterface 0). The
+    /// ComSourceInterfaces string is a null-separated list with a double null at the end, naming
+    /// the event source interface.
+    /// </summary>
+    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("MisaFen.StarBurnX.IImageBurnerEvents\0\0")]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.GuidAttribute("28DF9B49-991B-431C-ACA5-0FF4FADFF15F")]
+    [System.Runtime.InteropServices.ComImport()]
+    public class ImageBurnerClass : IImageBurner, ImageBurner, IImageBurnerEvents_Event {
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(4096)))]
+        public virtual extern void Burn([System.Runtime.InteropServices.InAttribute()] bool TestBurn);
+
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(4096)))]
+        public virtual extern void Cancel();
+
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(4096)))]
+        public virtual extern void Verify();
+
+        /// <summary>
+        /// IsMDSImage and IsXA choose how the image file is read. Plain Burn has no such options.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(13)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(((System.Runtime.CompilerServices.MethodImplOptions)(4096)))]
+        public virtual extern void BurnEx([System.Runtime.InteropServices.InAttribute()] bool TestBurn, [System.Runtime.InteropServices.InAttribute()] bool IsMDSImage, [System.Runtime.InteropServices.InAttribute()] bool IsXA);
+
+        public virtual extern event IImageBurnerEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event IImageBurnerEvents_OnBufferEventHandler OnBuffer;
+        public virtual extern event IImageBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        public virtual extern event IImageBurnerEvents_OnVerifyEventHandler OnVerify;
+        public virtual extern event IImageBurnerEvents_OnPaddingEventHandler OnPadding;
+        public virtual extern event IImageBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
+        public virtual extern event IImageBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
+        public virtual extern event IImageBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
+    }
+
+    /// <summary>
+    /// ComSourceInterfaces takes a list of event interface names, each ended by a null character and
+    /// the list ended by a second one. Handlers attach through IAudioBurnerEvents_Event.
+    /// </summary>
+    [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("MisaFen.StarBurnX.IAudioBurnerEvents\0\0"), Guid("86768E57-3BA7-4E97-856C-8189BF3BD05E"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class AudioBurnerClass : IAudioBurner, AudioBurner, IAudioBurnerEvents_Event {
+        /// <summary>
+        /// InternalCall externs have no managed body; the runtime forwards each call to the underlying
+        /// COM object. The DispId matches the member when it is called through dispatch.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(6)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern AudioTrack AddFile([In, MarshalAs(UnmanagedType.BStr)] string FileName);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
+        public virtual extern void Burn([In] bool TestBurn);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
+        public virtual extern void Cancel();
+
+        public virtual extern event IAudioBurnerEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event IAudioBurnerEvents_OnBufferEventHandler OnBuffer;
+        public virtual extern event IAudioBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        public virtual extern event IAudioBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
+        public virtual extern event IAudioBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
+        public virtual extern event IAudioBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
+        public virtual extern event IAudioBurnerEvents_OnTrackWriteBeginEventHandler OnTrackWriteBegin;
+    }
+
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("4B9FAB2D-BFD6-41AB-AC98-C9A3F0960277")]
+    public class AudioTracksClass : IAudioTracks, AudioTracks, IEnumerable {
+        /// <summary>
+        /// DispId -4 is the standard identifier for a collection's enumerator. The custom marshaler
+        /// wraps the returned COM enumerator as an IEnumerator, so foreach works over the tracks.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        public virtual extern IEnumerator GetEnumerator();
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
+        public virtual extern void Clear();
+
+        /// <summary>
+        /// The index is handed to the COM object as is; its range is checked there, not here.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+        public virtual extern void Remove([In] int Index);
+    }
+
+    /// <summary>
+    /// The ComSourceInterfaces string ends in two null characters, which ends the list of event
+    /// interfaces; keep them when editing the name.
+    /// </summary>
+    [ComImport()]
+    [Guid("C773CF25-3487-484A-A839-29606137F191")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComSourceInterfaces("MisaFen.StarBurnX.IDvdVideoBurnerEvents\0\0")]
+    public class DVDVideoBurnerClass : IDvdVideoBurner2, DVDVideoBurner, IDvdVideoBurnerEvents_Event {
+        /// <summary>
+        /// DispId values must match the component's type library, because late-bound callers
+        /// dispatch by number and not by name.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(5)]
+        public virtual extern void Burn([In()] bool TestBurn, [In()] [MarshalAs(UnmanagedType.BStr)] string VolumeName, [In()] [MarshalAs(UnmanagedType.BStr)] string PublisherName, [In()] [MarshalAs(UnmanagedType.BStr)] string ApplicationName);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(6)]
+        public virtual extern void Cancel();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(12)]
+        public virtual extern void SaveImageFile([In()] [MarshalAs(UnmanagedType.BStr)] string FileName, [In()] [MarshalAs(UnmanagedType.BStr)] string VolumeName, [In()] [MarshalAs(UnmanagedType.BStr)] string PublisherName, [In()] [MarshalAs(UnmanagedType.BStr)] string ApplicationName);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(18)]
+        public virtual extern void Verify();
+
+        public virtual extern event IDvdVideoBurnerEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event IDvdVideoBurnerEvents_OnBufferEventHandler OnBuffer;
+        public virtual extern event IDvdVideoBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        public virtual extern event IDvdVideoBurnerEvents_OnPaddingEventHandler OnPadding;
+        public virtual extern event IDvdVideoBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
+        public virtual extern event IDvdVideoBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
+        public virtual extern event IDvdVideoBurnerEvents_OnVerifyEventHandler OnVerify;
+    }
 }

@@ -234,308 +234,383 @@ namespace MisaFen.StarBurnX {
         
         STARBURN_WRITE_MODE_DAO_96 = 8,
     }
-    
-    /// <summary>
-    /// The GUID is the CLSID. With FCanCreate, "new SuperVideoCdBurnerClass()" creates the COM
-    /// object under this id, so changing the GUID stops creation.
-    /// </summary>
-    [ComImportAttribute()]
-    [GuidAttribute("5C7AED05-A231-4EF8-92B9-1172BE5BE54A")]
-    [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    [ComSourceInterfacesAttribute(typeof(ISuperVideoCdBurnerEvents))]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
-    public class SuperVideoCdBurnerClass : ISuperVideoCdBurner, SuperVideoCdBurner, ISuperVideoCdBurnerEvents_Event {
-        
-        /// <summary>
-        /// A ComImport class may declare only extern members. Each call goes to the COM object, so
-        /// no managed body can be added here.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(4)]
-        public virtual extern void Cancel();
-        
-        /// <summary>
-        /// Extern members with InternalCall carry no body; the runtime forwards each call to the
-        /// native component through the listed interfaces, so parameter order and types must match
-        /// the type library exactly.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(7)]
-        public virtual extern void Burn([In()] bool TestBurn);
 
-        public virtual extern event ISuperVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
-        public virtual extern event ISuperVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
-        public virtual extern event ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
-    }
-    
     /// <summary>
-    /// This is the entry object. Initialize or InitializeEx takes the licence string, and other
-    /// calls can fail with the licence or not-initialised codes from 1280 up.
+    /// Values 1 to 98 are VBR quality levels, and values from 32000 up are CBR bit rates in bits
+    /// per second. Example: CBR_128K = 128000. Zero means no compression.
     /// </summary>
-    [ComImportAttribute()]
-    [GuidAttribute("B756C224-A1EA-44F8-95C1-9F726040C800")]
-    [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
-    public class StarBurnXClass : IStarBurnX2, StarBurnX {
-        
-        /// <summary>
-        /// Initialize with the licence must run before the other objects are used; calls on an
-        /// uninitialized component report STARBURN_ERR_COMPONENT_NOT_INITIALIZED, and a rejected
-        /// licence reports STARBURN_ERR_INVALID_LICENSE.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(1)]
-        public virtual extern void Initialize([In()] [MarshalAs(UnmanagedType.BStr)] string license);
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(2)]
-        public virtual extern void Uninitialize();
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(3)]
-        public virtual extern void Refresh();
-        
-        /// <summary>
-        /// Same as Initialize but chooses the device transport; an unavailable transport reports
-        /// STARBURN_ERR_TRANSPORT_NOT_SUPPORTED.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(8)]
-        public virtual extern void InitializeEx([In()] [MarshalAs(UnmanagedType.BStr)] string license, [In()] STARBURN_TRANSPORT transport);
-        
-        /// <summary>
-        /// The version parts come back as bytes, so each part lies between 0 and 255.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(9)]
-        public virtual extern bool CheckSPTDDriver(out byte majorVersion, out byte minorVersion);
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(10)]
-        public virtual extern void GetVersion(out byte majorVersion, out byte minorVersion, out int starBurnXBuildID, out int sdkBuildID);
-    }
-    
-    /// <summary>
-    /// This wrapper is not marked FCanCreate. The component supplies instances, and callers do not
-    /// construct them.
-    /// </summary>
-    [ComImportAttribute()]
-    [GuidAttribute("AE860CE7-C15E-4B9C-BA5B-2EB38369E4AF")]
-    [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    public class TracksClass : ITracks, Tracks, System.Collections.IEnumerable {
-        
-        /// <summary>
-        /// DispId -4 is DISPID_NEWENUM. The custom marshaler wraps the returned IEnumVARIANT as an
-        /// IEnumerator so that foreach works over the tracks. The strong name has to resolve when
-        /// the program runs.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(-4)]
-        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
-            ", CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f" +
-            "11d50a3a")]
-        public virtual extern System.Collections.IEnumerator GetEnumerator();
-    }
-    
-    /// <summary>
-    /// This wrapper is not marked FCanCreate either. Instances come from the component.
-    /// </summary>
-    [ComImportAttribute()]
-    [GuidAttribute("4EE12AA6-A781-490F-96DA-783969C58A1A")]
-    [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    public class SessionsClass : ISessions, Sessions, System.Collections.IEnumerable {
-        
-        /// <summary>
-        /// This uses the same DISPID_NEWENUM enumerator marshaling as the tracks collection. It
-        /// yields the sessions for foreach.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(-4)]
-        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
-            ", CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f" +
-            "11d50a3a")]
-        public virtual extern System.Collections.IEnumerator GetEnumerator();
-    }
-    
-    /// <summary>
-    /// ComSourceInterfaces exposes the component's connection-point events as .NET events through
-    /// IVideoCdBurnerEvents_Event.
-    /// </summary>
-    [ComImportAttribute()]
-    [GuidAttribute("4019D36C-8251-4C2E-A287-CFAF19C2B548")]
-    [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    [ComSourceInterfacesAttribute(typeof(IVideoCdBurnerEvents))]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
-    public class VideoCDBurnerClass : IVideoCdBurner, VideoCDBurner, IVideoCdBurnerEvents_Event {
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(4)]
-        public virtual extern void Cancel();
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(7)]
-        public virtual extern void Burn([In()] bool TestBurn);
+    public enum STARBURN_AUDIO_COMPRESSION {
 
-        public virtual extern event IVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
-        public virtual extern event IVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
-        public virtual extern event IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
-    }
-    
-    /// <summary>
-    /// This class implements both UDFDataBurner and IUDFDataBurner2. The events come in through
-    /// IUDFDataBurnerEvents_Event.
-    /// </summary>
-    [ComImportAttribute()]
-    [GuidAttribute("68E2A88C-EB6B-42BE-8979-9789B573CD1C")]
-    [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    [ComSourceInterfacesAttribute(typeof(IUDFDataBurnerEvents))]
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
-    public class UDFDataBurnerClass : UDFDataBurner, IUDFDataBurner2, IUDFDataBurnerEvents_Event {
-        
-        /// <summary>
-        /// Hidden members stay hidden from type library browsers but still take part in the
-        /// interface. Keep their DispIds and signatures unchanged.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(6)]
-        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
-        public virtual extern void IntRemoveFromTree([In()] int pVal);
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(7)]
-        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
-        public virtual extern void IntDetach([In()] int pVal);
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(52)]
-        public virtual extern void Remove();
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(8)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern DataFolder AddDirectory([In()] [MarshalAs(UnmanagedType.BStr)] string DirName);
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(9)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IDataFile AddFile([In()] [MarshalAs(UnmanagedType.BStr)] string FileName);
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(10)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern DataFolder CreateFolder([In()] [MarshalAs(UnmanagedType.BStr)] string Name);
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(12)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IDataFile GetFileObject([In()] [MarshalAs(UnmanagedType.BStr)] string objectPath);
-        
-        /// <summary>
-        /// The Ex overload takes a separate name for the directory on the disc. This name can
-        /// differ from the source directory name.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(36)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern DataFolder AddDirectoryEx([In()] [MarshalAs(UnmanagedType.BStr)] string DirName, [In()] [MarshalAs(UnmanagedType.BStr)] string DirNameOnMedia);
-        
-        /// <summary>
-        /// The Ex overload takes a separate name for the file on the disc. This name can differ
-        /// from the source path.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(37)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IDataFile AddFileEx([In()] [MarshalAs(UnmanagedType.BStr)] string FileName, [In()] [MarshalAs(UnmanagedType.BStr)] string FileNameOnMedia);
-        
-        /// <summary>
-        /// VolumeName is the label written to the disc; when TestBurn is true the burn runs as a
-        /// test.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(18)]
-        public virtual extern void Burn([In()] bool TestBurn, [In()] [MarshalAs(UnmanagedType.BStr)] string VolumeName);
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(19)]
-        public virtual extern void Verify();
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(20)]
-        public virtual extern void SaveImageFile([In()] [MarshalAs(UnmanagedType.BStr)] string FileName, [In()] [MarshalAs(UnmanagedType.BStr)] string VolumeName);
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(21)]
-        public virtual extern void Cancel();
-        
-        /// <summary>
-        /// A track number that is wrong can be reported as STARBURN_ERR_INCORRECT_TRACK_NUMBER.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(24)]
-        public virtual extern void ImportTrack(int TrackNumber);
-        
-        /// <summary>
-        /// This is hidden like the other internal members. It must keep its place in the interface
-        /// even though callers are not meant to use it.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(26)]
-        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
-        public virtual extern void OnBeforeAddDirectory([In()] int pVal, [In()] [MarshalAs(UnmanagedType.BStr)] string pDirName);
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(27)]
-        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
-        public virtual extern bool IntIsTreeBuilt([In()] int pKey);
-        
-        /// <summary>
-        /// Hidden member called for edits on a locked tree; UnlockFileSystem is the public way to
-        /// release that lock.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(28)]
-        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
-        public virtual extern void OnEditLockedTree([In()] int pKey);
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(34)]
-        public virtual extern void ImportImage([In()] [MarshalAs(UnmanagedType.BStr)] string ImageFileName);
-        
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(40)]
-        public virtual extern void UnlockFileSystem();
-        
-        /// <summary>
-        /// A DateTime crosses COM as an OLE Automation DATE, so its Kind is not carried to the
-        /// component.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(41)]
-        public virtual extern void SetCustomFileDateTime([In()] System.DateTime newDateVal);
-        
-        /// <summary>
-        /// Plain bool parameters and results on these COM members marshal as VARIANT_BOOL.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(42)]
-        public virtual extern bool CheckFileName([In()] [MarshalAs(UnmanagedType.BStr)] string FileName, [In()] bool isFolder);
-        
-        /// <summary>
-        /// FileName is passed in and back out as a BSTR, so the caller's string variable can be
-        /// replaced by the call.
-        /// </summary>
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        [DispId(43)]
-        public virtual extern void CorrectFileName([In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string FileName, [In()] bool isFolder);
+        STARBURN_AUDIO_UNCOMPRESSED = 0,
 
-        public virtual extern event IUDFDataBurnerEvents_OnProgressEventHandler OnProgress;
-        public virtual extern event IUDFDataBurnerEvents_OnBufferEventHandler OnBuffer;
-        public virtual extern event IUDFDataBurnerEvents_OnNameCollisionEventHandler OnNameCollision;
-        public virtual extern event IUDFDataBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
-        public virtual extern event IUDFDataBurnerEvents_OnVerifyEventHandler OnVerify;
-        public virtual extern event IUDFDataBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
-        public virtual extern event IUDFDataBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
-        public virtual extern event IUDFDataBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
+        STARBURN_AUDIO_COMPRESSION_WMA_LOSSLESS_VBR_Q100 = 1,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_VBR_Q10 = 10,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_VBR_Q25 = 25,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_VBR_Q50 = 50,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_VBR_Q75 = 75,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_VBR_Q90 = 90,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_VBR_Q98 = 98,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_CBR_32K = 32000,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_CBR_48K = 48000,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_CBR_64K = 64000,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_CBR_80K = 80000,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_CBR_96K = 96000,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_CBR_128K = 128000,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_CBR_160K = 160000,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_CBR_192K = 192000,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_CBR_256K = 256000,
+
+        STARBURN_AUDIO_COMPRESSION_WMA_CBR_320K = 320000,
+    }
+
+    public enum STARBURN_BOOT_IMAGE_TYPE {
+
+        STARBURN_BOOT_IMAGE_CDROM = 0,
+
+        STARBURN_BOOT_IMAGE_120M_FLOPPY = 1,
+
+        STARBURN_BOOT_IMAGE_FLOPPY = 2,
+
+        /// <summary>
+        /// Shares the value 2 with STARBURN_BOOT_IMAGE_FLOPPY. Converting 2 back to a name may give
+        /// either one, so do not switch on the names as if they were distinct.
+        /// </summary>
+        STARBURN_BOOT_IMAGE_144M_FLOPPY = 2,
+
+        STARBURN_BOOT_IMAGE_288M_FLOPPY = 3,
+
+        STARBURN_BOOT_IMAGE_HDD = 4,
+    }
+
+    public enum STARBURN_BOOT_PLATFORM_TYPE {
+
+        STARBURN_BOOT_PLATFORM_80X86 = 0,
+
+        STARBURN_BOOT_PLATFORM_POWERPC = 1,
+
+        STARBURN_BOOT_PLATFORM_MAC = 2,
+
+        /// <summary>
+        /// EFI is 239, far from the other platforms, because the number is taken from the boot
+        /// catalog's platform ID and not from a count.
+        /// </summary>
+        STARBURN_BOOT_PLATFORM_EFI = 239,
+    }
+
+    public enum STARBURN_DATETIME_FORMAT {
+
+        STARBURN_DATETIME_FORMAT_LOCAL = 0,
+
+        STARBURN_DATETIME_FORMAT_UTC = 1,
+    }
+
+    /// <summary>
+    /// Facilities are bit flags (1, 2, 4) and can be ORed, for example 3 for debug output plus a
+    /// file. NONE (0) turns them all off.
+    /// </summary>
+    public enum STARBURN_DEBUG_FACILITIES {
+
+        STARBURN_DEBUG_NONE = 0,
+
+        STARBURN_DEBUG_FACILITY_DEBUGOUTPUT = 1,
+
+        STARBURN_DEBUG_FACILITY_FILE = 2,
+
+        STARBURN_DEBUG_FACILITY_SYSCONSOLE = 4,
+    }
+
+    public enum STARBURN_DEBUG_LEVEL {
+
+        STARBURN_DEBUG_LOW_LEVEL = 0,
+
+        STARBURN_DEBUG_MEDIUM_LEVEL = 1,
+
+        STARBURN_DEBUG_HIGH_LEVEL = 2,
+    }
+
+    public enum STARBURN_DEVICE_BUS_TYPE {
+
+        STARBURN_DEVICE_BUSTYPE_UNKNOWN = 0,
+
+        STARBURN_DEVICE_BUSTYPE_SCSI = 1,
+
+        STARBURN_DEVICE_BUSTYPE_ATAPI = 2,
+
+        STARBURN_DEVICE_BUSTYPE_ATA = 3,
+
+        STARBURN_DEVICE_BUSTYPE_1394 = 4,
+
+        STARBURN_DEVICE_BUSTYPE_SSa = 5,
+
+        STARBURN_DEVICE_BUSTYPE_FIBER = 6,
+
+        STARBURN_DEVICE_BUSTYPE_USB = 7,
+
+        STARBURN_DEVICE_BUSTYPE_RAID = 8,
+
+        STARBURN_DEVICE_BUSTYPE_ISCSI = 9,
+
+        STARBURN_DEVICE_BUSTYPE_SAS = 10,
+
+        STARBURN_DEVICE_BUSTYPE_SATA = 11,
+
+        /// <summary>
+        /// The bus type list has no 12. Keep the numbers exactly as they are, since drives report
+        /// them as raw values.
+        /// </summary>
+        STARBURN_DEVICE_BUSTYPE_VIRTUAL = 13,
+    }
+
+    public enum STARBURN_DISC_FILESYSTEM {
+
+        STARBURN_FILESYSTEM_UNKNOWN = 0,
+
+        STARBURN_FILESYSTEM_UDF = 1,
+
+        STARBURN_FILESYSTEM_ISO9660 = 2,
+
+        STARBURN_FILESYSTEM_ISO9660_JOLIET = 3,
+    }
+
+    public enum STARBURN_DISC_PROTECTION_SYSTEM {
+
+        STARBURN_DVD_PROTECTION_NONE = 0,
+
+        STARBURN_DVD_PROTECTION_CSS = 1,
+
+        STARBURN_DVD_PROTECTION_CPRM = 2,
+    }
+
+    /// <summary>
+    /// Read modes are separate choices, not flags. RAW_PW (5) and RAW_RAW_PW (3) are different
+    /// values.
+    /// </summary>
+    public enum STARBURN_DISC_READ_MODE_RAW {
+
+        STARBURN_READ_MODE_COOKED = 0,
+
+        STARBURN_READ_MODE_RAW = 1,
+
+        STARBURN_READ_MODE_RAW_PQ = 2,
+
+        STARBURN_READ_MODE_RAW_RAW_PW = 3,
+
+        STARBURN_READ_MODE_PQ = 4,
+
+        STARBURN_READ_MODE_RAW_PW = 5,
+    }
+
+    public enum STARBURN_DISC_SESSION_STATE {
+
+        /// <summary>
+        /// Session state values have a gap at 2, so treat only the listed values as valid.
+        /// </summary>
+        STARBURN_DISC_SESSION_EMPTY = 0,
+
+        STARBURN_DISC_SESSION_INCOMPLETE = 1,
+
+        /// <summary>
+        /// COMPLETE is 3 here, but STARBURN_DISC_STATUS_COMPLETE is 2. Do not cast between these
+        /// two enums.
+        /// </summary>
+        STARBURN_DISC_SESSION_COMPLETE = 3,
+    }
+
+    public enum STARBURN_DISC_STATUS {
+
+        STARBURN_DISC_STATUS_EMPTY = 0,
+
+        STARBURN_DISC_STATUS_INCOMPLETE = 1,
+
+        STARBURN_DISC_STATUS_COMPLETE = 2,
+    }
+
+    public enum STARBURN_DISC_TYPE {
+
+        /// <summary>
+        /// NONE is 0, so it can never be tested as a flag. Compare with equality instead.
+        /// </summary>
+        STARBURN_DISC_TYPE_NONE = 0,
+
+        STARBURN_DISC_TYPE_UNKNOWN = 1,
+
+        STARBURN_DISC_TYPE_CD_ROM = 2,
+
+        STARBURN_DISC_TYPE_CD_R = 4,
+
+        STARBURN_DISC_TYPE_CD_RW = 8,
+
+        STARBURN_DISC_TYPE_CD_ROM_DD = 16,
+
+        STARBURN_DISC_TYPE_CD_R_DD = 32,
+
+        STARBURN_DISC_TYPE_CD_RW_DD = 64,
+
+        STARBURN_DISC_TYPE_DVD_ROM = 128,
+
+        STARBURN_DISC_TYPE_DVD_RAM = 256,
+
+        STARBURN_DISC_TYPE_DVD_R = 512,
+
+        STARBURN_DISC_TYPE_DVD_RW_RO = 1024,
+
+        STARBURN_DISC_TYPE_DVD_RW_SR = 2048,
+
+        STARBURN_DISC_TYPE_DVD_PLUS_R = 4096,
+
+        STARBURN_DISC_TYPE_DVD_PLUS_RW = 8192,
+
+        STARBURN_DISC_TYPE_DVD_PLUS_R_DL = 16384,
+
+        STARBURN_DISC_TYPE_DVD_R_DL = 32768,
+
+        /// <summary>
+        /// DVD_RW = 3072 = 1024 + 2048, so it covers both DVD_RW_RO and DVD_RW_SR, and it is not a
+        /// single bit.
+        /// </summary>
+        STARBURN_DISC_TYPE_DVD_RW = 3072,
+
+        /// <summary>
+        /// The dual-layer rewritable DVD bits sit above the BD bits. A new type must not reuse any
+        /// bit that is already taken.
+        /// </summary>
+        STARBURN_DISC_TYPE_DVD_RW_DL = 67108864,
+
+        STARBURN_DISC_TYPE_DVD_PLUS_RW_DL = 134217728,
+
+        STARBURN_DISC_TYPE_HDDVD_ROM = 65536,
+
+        STARBURN_DISC_TYPE_HDDVD_R = 131072,
+
+        STARBURN_DISC_TYPE_HDDVD_RW = 262144,
+
+        STARBURN_DISC_TYPE_HDDVD_RW_DL = 524288,
+
+        STARBURN_DISC_TYPE_HDDVD_R_DL = 1048576,
+
+        STARBURN_DISC_TYPE_BD_ROM = 2097152,
+
+        STARBURN_DISC_TYPE_BD_R = 4194304,
+
+        STARBURN_DISC_TYPE_BD_RE = 8388608,
+
+        STARBURN_DISC_TYPE_BD_RE_DL = 16777216,
+
+        STARBURN_DISC_TYPE_BD_R_DL = 33554432,
+
+        /// <summary>
+        /// The composite values below are OR masks of the single-bit disc types. Test them with
+        /// (type &amp; mask) != 0, not with equality. CD = 126 = 2+4+8+16+32+64, the six CD kinds.
+        /// </summary>
+        STARBURN_DISC_TYPE_CD = 126,
+
+        /// <summary>
+        /// DVD = 201392000: the nine DVD bits from 128 to 32768 (together 65408) plus the two
+        /// dual-layer rewritable bits (67108864 + 134217728).
+        /// </summary>
+        STARBURN_DISC_TYPE_DVD = 201392000,
+
+        /// <summary>
+        /// RECORDABLE = 266272620: every writable type, meaning all CD, DVD, HD DVD and BD bits
+        /// except the ROM ones. Example: the CD part is 4+8+32+64 = 108.
+        /// </summary>
+        STARBURN_DISC_TYPE_RECORDABLE = 266272620,
+
+        /// <summary>
+        /// ERASABLE = 227290440: only the rewritable types. Example: the CD part is 8 + 64 = 72
+        /// (CD_RW and CD_RW_DD).
+        /// </summary>
+        STARBURN_DISC_TYPE_ERASABLE = 227290440,
+
+        /// <summary>
+        /// BD = 65011712 = 2097152 + 4194304 + 8388608 + 16777216 + 33554432, all five Blu-ray
+        /// bits.
+        /// </summary>
+        STARBURN_DISC_TYPE_BD = 65011712,
+
+        /// <summary>
+        /// HDDVD = 2031616 = 65536 + 131072 + 262144 + 524288 + 1048576, all five HD DVD bits.
+        /// </summary>
+        STARBURN_DISC_TYPE_HDDVD = 2031616,
+    }
+
+    public enum STARBURN_DRIVE_STATE {
+
+        STARBURN_DRIVE_STATE_READY = 0,
+
+        STARBURN_DRIVE_STATE_TRAY_OPENED = 1,
+
+        STARBURN_DRIVE_STATE_REMOVED = 2,
+
+        STARBURN_DRIVE_STATE_NO_MEDIA = 3,
+
+        STARBURN_DRIVE_STATE_BUSY = 4,
+    }
+
+    public enum STARBURN_FILE_DATETIME_MODE {
+
+        STARBURN_FILE_DATETIME_CURRENT = 0,
+
+        STARBURN_FILE_DATETIME_ORIGINAL = 1,
+
+        STARBURN_FILE_DATETIME_CUSTOM = 2,
+    }
+
+    public enum STARBURN_FILE_TREE_PROGRESS_IGNORE_REASON {
+
+        STARBURN_FILE_TREE_PROGRESS_IGNORE_REASON_UNDEFINED = 0,
+
+        STARBURN_FILE_TREE_PROGRESS_IGNORE_REASON_FILE_TOO_BIG = 1,
+    }
+
+    /// <summary>
+    /// These attributes are bit flags that can be combined. There is no 8 or 64, so only the listed
+    /// bits have a meaning here.
+    /// </summary>
+    public enum STARBURN_FS_FILE_ATTRIBUTE {
+
+        STARBURN_FS_FILE_ATTRIBUTE_READONLY = 1,
+
+        STARBURN_FS_FILE_ATTRIBUTE_HIDDEN = 2,
+
+        STARBURN_FS_FILE_ATTRIBUTE_SYSTEM = 4,
+
+        STARBURN_FS_FILE_ATTRIBUTE_DIRECTORY = 16,
+
+        STARBURN_FS_FILE_ATTRIBUTE_ARCHIVE = 32,
+
+        STARBURN_FS_FILE_ATTRIBUTE_NORMAL = 128,
+
+        STARBURN_FS_FILE_ATTRIBUTE_TEMPORARY = 256,
+
+        STARBURN_FS_FILE_ATTRIBUTE_COMPRESSED = 2048,
+
+        STARBURN_FS_FILE_ATTRIBUTE_ENCRYPTED = 16384,
+    }
+
+    public enum STARBURN_FS_ITEM_TYPE {
+
+        STARBURN_FS_ITEM_UNDEFINED_TYPE = 0,
+
+        STARBURN_FS_ITEM_FROM_DISK = 1,
+
+        STARBURN_FS_ITEM_IMPORTED_FROM_FILE = 2,
+
+        STARBURN_FS_ITEM_IMPORTED_FROM_TRACK = 3,
     }
 }

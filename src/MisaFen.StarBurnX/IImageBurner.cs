@@ -140,4 +140,13 @@ namespace MisaFen.StarBurnX
         event IImageBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
         event IImageBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
     }
+
+    /// <summary>
+    /// new ImageBurner() creates an ImageBurnerClass; both carry the class's GUID.
+    /// </summary>
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(ImageBurnerClass))]
+    [System.Runtime.InteropServices.GuidAttribute("28DF9B49-991B-431C-ACA5-0FF4FADFF15F")]
+    [System.Runtime.InteropServices.ComImport()]
+    public interface ImageBurner : IImageBurner {
+    }
 }
