@@ -14,11 +14,10 @@ namespace MisaFen.StarBurnX {
     /// identifier.
     /// </summary>
     private void Init()  {
-      UCOMIConnectionPoint tmp0 = null;
-      Guid tmp1;
-      tmp1 = unchecked((new Guid((int)(-1477738958), -6655, 16780, 159, 96, 173, 24, 157, 46, 243, 184)));
-      m_ConnectionPointContainer.FindConnectionPoint(ref tmp1, out tmp0);
-      m_ConnectionPoint = (UCOMIConnectionPoint)tmp0;
+      UCOMIConnectionPoint connectionPoint = null;
+      Guid guid = new Guid(-1477738958, -6655, 16780, 159, 96, 173, 24, 157, 46, 243, 184);
+      m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+      m_ConnectionPoint = connectionPoint;
       m_aEventSinkHelpers = new ArrayList();
     }
 
@@ -28,18 +27,13 @@ namespace MisaFen.StarBurnX {
         if (m_ConnectionPoint == null) {
           Init();
         }
-        IDiscEraserEvents_SinkHelper tmp0 = new IDiscEraserEvents_SinkHelper();
-        int tmp1;
-        unchecked {
-          tmp1 = 0;
-        }
+        IDiscEraserEvents_SinkHelper eventSinkHelper = new IDiscEraserEvents_SinkHelper();
+        int cookie = 0;
         // The cookie from Advise is kept on the helper so this one sink can later be detached.
-        m_ConnectionPoint.Advise(tmp0, out tmp1);
-        unchecked {
-          tmp0.m_dwCookie = tmp1;
-        }
-        tmp0.m_OnProgressDelegate = handler;
-        m_aEventSinkHelpers.Add(tmp0);
+        m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
+        eventSinkHelper.m_dwCookie = cookie;
+        eventSinkHelper.m_OnProgressDelegate = handler;
+        m_aEventSinkHelpers.Add(eventSinkHelper);
       }
       finally {
         System.Threading.Monitor.Exit(this);
@@ -50,27 +44,21 @@ namespace MisaFen.StarBurnX {
       System.Threading.Monitor.Enter(this);
       try {
         if (m_aEventSinkHelpers == null) return;
-        int tmp0;
-        unchecked {
-          tmp0 = m_aEventSinkHelpers.Count;
-        }
-        int tmp1;
-        unchecked {
-          tmp1 = 0;
-        }
-        if (tmp1 < tmp0) {
+        int count;
+        count = m_aEventSinkHelpers.Count;
+        int index;
+        index = 0;
+        if (index < count) {
           do {
-            IDiscEraserEvents_SinkHelper tmp2;
-            unchecked {
-              tmp2 = (IDiscEraserEvents_SinkHelper)m_aEventSinkHelpers[tmp1];
-            }
+            IDiscEraserEvents_SinkHelper eventSinkHelper;
+            eventSinkHelper = (IDiscEraserEvents_SinkHelper)m_aEventSinkHelpers[index];
             // Delegate equality picks the helper for this handler; only the first match is
             // removed.
-            if (tmp2.m_OnProgressDelegate != null && ((Delegate)tmp2.m_OnProgressDelegate).Equals(handler)) {
-              m_aEventSinkHelpers.RemoveAt(tmp1);
-              m_ConnectionPoint.Unadvise(tmp2.m_dwCookie);
+            if (eventSinkHelper.m_OnProgressDelegate != null && eventSinkHelper.m_OnProgressDelegate.Equals(handler)) {
+              m_aEventSinkHelpers.RemoveAt(index);
+              m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
               // The connection point stays open while other sinks remain on it.
-              if (tmp0 > 1) {
+              if (count > 1) {
                 break;
               }
               // Only the last sink releases the connection point; the next add_OnProgress runs
@@ -80,10 +68,8 @@ namespace MisaFen.StarBurnX {
               m_aEventSinkHelpers = null;
               break;
             }
-            unchecked {
-              tmp1 = tmp1 + 1;
-            }
-          } while (tmp1 < tmp0);
+            index = index + 1;
+          } while (index < count);
         }
       }
       finally {
@@ -96,9 +82,7 @@ namespace MisaFen.StarBurnX {
     /// add_OnProgress.
     /// </summary>
     public IDiscEraserEvents_EventProvider(object objectWithCP)  {
-      unchecked {
-        m_ConnectionPointContainer = (UCOMIConnectionPointContainer)objectWithCP;
-      }
+      m_ConnectionPointContainer = (UCOMIConnectionPointContainer)objectWithCP;
     }
 
     public void Dispose()  {

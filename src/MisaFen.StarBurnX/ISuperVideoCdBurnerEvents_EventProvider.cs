@@ -14,13 +14,12 @@ namespace MisaFen.StarBurnX {
     /// just the container. Each call starts a new, empty list of sinks.
     /// </summary>
     private void Init()  {
-      UCOMIConnectionPoint tmp0 = null;
-      Guid tmp1;
-      tmp1 = unchecked((new Guid((int)(-213367354), -5181, 16945, 162, 37, 208, 24, 116, 226, 142, 151)));
+      UCOMIConnectionPoint connectionPoint = null;
+      Guid guid = new Guid(-213367354, -5181, 16945, 162, 37, 208, 24, 116, 226, 142, 151);
       // FindConnectionPoint surfaces a failing HRESULT as a COM exception. In that case the out
       // value stays null and nothing is assigned to the fields.
-      m_ConnectionPointContainer.FindConnectionPoint(ref tmp1, out tmp0);
-      m_ConnectionPoint = (UCOMIConnectionPoint)tmp0;
+      m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+      m_ConnectionPoint = connectionPoint;
       m_aEventSinkHelpers = new ArrayList();
     }
 
@@ -33,22 +32,17 @@ namespace MisaFen.StarBurnX {
         if (m_ConnectionPoint == null) {
           Init();
         }
-        ISuperVideoCdBurnerEvents_SinkHelper tmp0 = new ISuperVideoCdBurnerEvents_SinkHelper();
-        int tmp1;
-        unchecked {
-          tmp1 = 0;
-        }
+        ISuperVideoCdBurnerEvents_SinkHelper eventSinkHelper = new ISuperVideoCdBurnerEvents_SinkHelper();
+        int cookie = 0;
         // Each handler gets its own sink and its own Advise call. The returned cookie is the only
         // way to Unadvise this sink later, so it is stored on the helper before the helper joins
         // the list.
-        m_ConnectionPoint.Advise(tmp0, out tmp1);
-        unchecked {
-          tmp0.m_dwCookie = tmp1;
-        }
+        m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
+        eventSinkHelper.m_dwCookie = cookie;
         // Only this delegate field is set. The sink's other callbacks find their fields null and
         // return without doing anything, so this handler sees only its own event.
-        tmp0.m_OnTestWriteDisabledDelegate = handler;
-        m_aEventSinkHelpers.Add(tmp0);
+        eventSinkHelper.m_OnTestWriteDisabledDelegate = handler;
+        m_aEventSinkHelpers.Add(eventSinkHelper);
       }
       finally {
         System.Threading.Monitor.Exit(this);
@@ -59,29 +53,23 @@ namespace MisaFen.StarBurnX {
       System.Threading.Monitor.Enter(this);
       try {
         if (m_aEventSinkHelpers == null) return;
-        int tmp0;
-        unchecked {
-          tmp0 = m_aEventSinkHelpers.Count;
-        }
-        int tmp1;
-        unchecked {
-          tmp1 = 0;
-        }
-        if (tmp1 < tmp0) {
+        int count;
+        count = m_aEventSinkHelpers.Count;
+        int index;
+        index = 0;
+        if (index < count) {
           do {
-            ISuperVideoCdBurnerEvents_SinkHelper tmp2;
-            unchecked {
-              tmp2 = (ISuperVideoCdBurnerEvents_SinkHelper)m_aEventSinkHelpers[tmp1];
-            }
+            ISuperVideoCdBurnerEvents_SinkHelper eventSinkHelper;
+            eventSinkHelper = (ISuperVideoCdBurnerEvents_SinkHelper)m_aEventSinkHelpers[index];
             // Helpers registered for other events keep this field null and are skipped. Only the
             // first helper whose delegate equals the handler is removed, so a handler added twice
             // needs two removals. An unknown handler changes nothing.
-            if (tmp2.m_OnTestWriteDisabledDelegate != null && ((Delegate)tmp2.m_OnTestWriteDisabledDelegate).Equals(handler)) {
-              m_aEventSinkHelpers.RemoveAt(tmp1);
-              m_ConnectionPoint.Unadvise(tmp2.m_dwCookie);
-              // tmp0 is the count taken before RemoveAt. A value above 1 means other sinks are
+            if (eventSinkHelper.m_OnTestWriteDisabledDelegate != null && eventSinkHelper.m_OnTestWriteDisabledDelegate.Equals(handler)) {
+              m_aEventSinkHelpers.RemoveAt(index);
+              m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+              // count is the number of sinks before RemoveAt. A value above 1 means other sinks are
               // still advised on this connection point, so it must stay open.
-              if (tmp0 > 1) {
+              if (count > 1) {
                 break;
               }
               // Removing the last sink releases the connection point and drops the list. The next
@@ -91,10 +79,8 @@ namespace MisaFen.StarBurnX {
               m_aEventSinkHelpers = null;
               break;
             }
-            unchecked {
-              tmp1 = tmp1 + 1;
-            }
-          } while (tmp1 < tmp0);
+            index = index + 1;
+          } while (index < count);
         }
       }
       finally {
@@ -112,17 +98,12 @@ namespace MisaFen.StarBurnX {
         if (m_ConnectionPoint == null) {
           Init();
         }
-        ISuperVideoCdBurnerEvents_SinkHelper tmp0 = new ISuperVideoCdBurnerEvents_SinkHelper();
-        int tmp1;
-        unchecked {
-          tmp1 = 0;
-        }
-        m_ConnectionPoint.Advise(tmp0, out tmp1);
-        unchecked {
-          tmp0.m_dwCookie = tmp1;
-        }
-        tmp0.m_OnBufferDelegate = handler;
-        m_aEventSinkHelpers.Add(tmp0);
+        ISuperVideoCdBurnerEvents_SinkHelper eventSinkHelper = new ISuperVideoCdBurnerEvents_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
+        eventSinkHelper.m_dwCookie = cookie;
+        eventSinkHelper.m_OnBufferDelegate = handler;
+        m_aEventSinkHelpers.Add(eventSinkHelper);
       }
       finally {
         System.Threading.Monitor.Exit(this);
@@ -133,25 +114,19 @@ namespace MisaFen.StarBurnX {
       System.Threading.Monitor.Enter(this);
       try {
         if (m_aEventSinkHelpers == null) return;
-        int tmp0;
-        unchecked {
-          tmp0 = m_aEventSinkHelpers.Count;
-        }
-        int tmp1;
-        unchecked {
-          tmp1 = 0;
-        }
-        if (tmp1 < tmp0) {
+        int count;
+        count = m_aEventSinkHelpers.Count;
+        int index;
+        index = 0;
+        if (index < count) {
           do {
-            ISuperVideoCdBurnerEvents_SinkHelper tmp2;
-            unchecked {
-              tmp2 = (ISuperVideoCdBurnerEvents_SinkHelper)m_aEventSinkHelpers[tmp1];
-            }
+            ISuperVideoCdBurnerEvents_SinkHelper eventSinkHelper;
+            eventSinkHelper = (ISuperVideoCdBurnerEvents_SinkHelper)m_aEventSinkHelpers[index];
             // Helpers for other events leave this field null and are not matched.
-            if (tmp2.m_OnBufferDelegate != null && ((Delegate)tmp2.m_OnBufferDelegate).Equals(handler)) {
-              m_aEventSinkHelpers.RemoveAt(tmp1);
-              m_ConnectionPoint.Unadvise(tmp2.m_dwCookie);
-              if (tmp0 > 1) {
+            if (eventSinkHelper.m_OnBufferDelegate != null && eventSinkHelper.m_OnBufferDelegate.Equals(handler)) {
+              m_aEventSinkHelpers.RemoveAt(index);
+              m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+              if (count > 1) {
                 break;
               }
               Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -159,10 +134,8 @@ namespace MisaFen.StarBurnX {
               m_aEventSinkHelpers = null;
               break;
             }
-            unchecked {
-              tmp1 = tmp1 + 1;
-            }
-          } while (tmp1 < tmp0);
+            index = index + 1;
+          } while (index < count);
         }
       }
       finally {
@@ -179,17 +152,12 @@ namespace MisaFen.StarBurnX {
         if (m_ConnectionPoint == null) {
           Init();
         }
-        ISuperVideoCdBurnerEvents_SinkHelper tmp0 = new ISuperVideoCdBurnerEvents_SinkHelper();
-        int tmp1;
-        unchecked {
-          tmp1 = 0;
-        }
-        m_ConnectionPoint.Advise(tmp0, out tmp1);
-        unchecked {
-          tmp0.m_dwCookie = tmp1;
-        }
-        tmp0.m_OnProgressDelegate = handler;
-        m_aEventSinkHelpers.Add(tmp0);
+        ISuperVideoCdBurnerEvents_SinkHelper eventSinkHelper = new ISuperVideoCdBurnerEvents_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
+        eventSinkHelper.m_dwCookie = cookie;
+        eventSinkHelper.m_OnProgressDelegate = handler;
+        m_aEventSinkHelpers.Add(eventSinkHelper);
       }
       finally {
         System.Threading.Monitor.Exit(this);
@@ -200,25 +168,19 @@ namespace MisaFen.StarBurnX {
       System.Threading.Monitor.Enter(this);
       try {
         if (m_aEventSinkHelpers == null) return;
-        int tmp0;
-        unchecked {
-          tmp0 = m_aEventSinkHelpers.Count;
-        }
-        int tmp1;
-        unchecked {
-          tmp1 = 0;
-        }
-        if (tmp1 < tmp0) {
+        int count;
+        count = m_aEventSinkHelpers.Count;
+        int index;
+        index = 0;
+        if (index < count) {
           do {
-            ISuperVideoCdBurnerEvents_SinkHelper tmp2;
-            unchecked {
-              tmp2 = (ISuperVideoCdBurnerEvents_SinkHelper)m_aEventSinkHelpers[tmp1];
-            }
+            ISuperVideoCdBurnerEvents_SinkHelper eventSinkHelper;
+            eventSinkHelper = (ISuperVideoCdBurnerEvents_SinkHelper)m_aEventSinkHelpers[index];
             // Helpers for other events leave this field null and are not matched.
-            if (tmp2.m_OnProgressDelegate != null && ((Delegate)tmp2.m_OnProgressDelegate).Equals(handler)) {
-              m_aEventSinkHelpers.RemoveAt(tmp1);
-              m_ConnectionPoint.Unadvise(tmp2.m_dwCookie);
-              if (tmp0 > 1) {
+            if (eventSinkHelper.m_OnProgressDelegate != null && eventSinkHelper.m_OnProgressDelegate.Equals(handler)) {
+              m_aEventSinkHelpers.RemoveAt(index);
+              m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+              if (count > 1) {
                 break;
               }
               Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -226,10 +188,8 @@ namespace MisaFen.StarBurnX {
               m_aEventSinkHelpers = null;
               break;
             }
-            unchecked {
-              tmp1 = tmp1 + 1;
-            }
-          } while (tmp1 < tmp0);
+            index = index + 1;
+          } while (index < count);
         }
       }
       finally {
@@ -242,9 +202,7 @@ namespace MisaFen.StarBurnX {
     /// InvalidCastException. No connection point is looked up here.
     /// </summary>
     public ISuperVideoCdBurnerEvents_EventProvider(object objectWithCP)  {
-      unchecked {
-        m_ConnectionPointContainer = (UCOMIConnectionPointContainer)objectWithCP;
-      }
+      m_ConnectionPointContainer = (UCOMIConnectionPointContainer)objectWithCP;
     }
 
     public void Dispose()  {
