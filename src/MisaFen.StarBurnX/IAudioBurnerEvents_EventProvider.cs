@@ -43,7 +43,7 @@ namespace MisaFen.StarBurnX
 		}
 
 		public void add_OnProgress(
-			IAudioBurnerEvents_OnProgressEventHandler a)
+			IAudioBurnerEvents_OnProgressEventHandler handler)
 		{
 			// Every add_ and remove_ method locks the provider. This keeps the connection point
 			// and the sink list changing together.
@@ -63,14 +63,14 @@ namespace MisaFen.StarBurnX
 					pEventSinkHelper,
 					out dwCookie);
 				pEventSinkHelper.m_dwCookie=dwCookie;
-				pEventSinkHelper.m_OnProgressDelegate=a;
+				pEventSinkHelper.m_OnProgressDelegate=handler;
 				m_aEventSinkHelpers.Add(pEventSinkHelper);
 			}
 			return;
 		}
 
 		public void remove_OnProgress(
-			IAudioBurnerEvents_OnProgressEventHandler a)
+			IAudioBurnerEvents_OnProgressEventHandler handler)
 		{
 			lock(this)
 			{
@@ -85,7 +85,7 @@ namespace MisaFen.StarBurnX
 						IAudioBurnerEvents_SinkHelper pEventSinkHelper=(IAudioBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
 						// Matches by delegate equality and removes only the first match. A handler
 						// added twice needs two removals. With no match, nothing changes.
-						if(pEventSinkHelper.m_OnProgressDelegate!=null&&pEventSinkHelper.m_OnProgressDelegate.Equals(a))
+						if(pEventSinkHelper.m_OnProgressDelegate!=null&&pEventSinkHelper.m_OnProgressDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(pEventSinkHelper.m_dwCookie);
@@ -110,7 +110,7 @@ namespace MisaFen.StarBurnX
 		/// Same steps as add_OnProgress; only the delegate field set on the sink differs.
 		/// </summary>
 		public void add_OnBuffer(
-			IAudioBurnerEvents_OnBufferEventHandler a)
+			IAudioBurnerEvents_OnBufferEventHandler handler)
 		{
 			lock(this)
 			{
@@ -124,7 +124,7 @@ namespace MisaFen.StarBurnX
 					pEventSinkHelper,
 					out dwCookie);
 				pEventSinkHelper.m_dwCookie=dwCookie;
-				pEventSinkHelper.m_OnBufferDelegate=a;
+				pEventSinkHelper.m_OnBufferDelegate=handler;
 				m_aEventSinkHelpers.Add(pEventSinkHelper);
 			}
 			return;
@@ -134,7 +134,7 @@ namespace MisaFen.StarBurnX
 		/// Same steps as remove_OnProgress, matching on the buffer delegate instead.
 		/// </summary>
 		public void remove_OnBuffer(
-			IAudioBurnerEvents_OnBufferEventHandler a)
+			IAudioBurnerEvents_OnBufferEventHandler handler)
 		{
 			lock(this)
 			{
@@ -144,7 +144,7 @@ namespace MisaFen.StarBurnX
 					for (int i=0; i<nCount; i++)
 					{
 						IAudioBurnerEvents_SinkHelper pEventSinkHelper=(IAudioBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if(pEventSinkHelper.m_OnBufferDelegate!=null&&pEventSinkHelper.m_OnBufferDelegate.Equals(a))
+						if(pEventSinkHelper.m_OnBufferDelegate!=null&&pEventSinkHelper.m_OnBufferDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(pEventSinkHelper.m_dwCookie);
@@ -163,7 +163,7 @@ namespace MisaFen.StarBurnX
 		}
 
 		public void add_OnTestWriteDisabled(
-			IAudioBurnerEvents_OnTestWriteDisabledEventHandler a)
+			IAudioBurnerEvents_OnTestWriteDisabledEventHandler handler)
 		{
 			lock(this)
 			{
@@ -177,14 +177,14 @@ namespace MisaFen.StarBurnX
 					pEventSinkHelper,
 					out dwCookie);
 				pEventSinkHelper.m_dwCookie=dwCookie;
-				pEventSinkHelper.m_OnTestWriteDisabledDelegate=a;
+				pEventSinkHelper.m_OnTestWriteDisabledDelegate=handler;
 				m_aEventSinkHelpers.Add(pEventSinkHelper);
 			}
 			return;
 		}
 
 		public void remove_OnTestWriteDisabled(
-			IAudioBurnerEvents_OnTestWriteDisabledEventHandler a)
+			IAudioBurnerEvents_OnTestWriteDisabledEventHandler handler)
 		{
 			lock(this)
 			{
@@ -194,7 +194,7 @@ namespace MisaFen.StarBurnX
 					for (int i=0; i<nCount; i++)
 					{
 						IAudioBurnerEvents_SinkHelper pEventSinkHelper=(IAudioBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if(pEventSinkHelper.m_OnTestWriteDisabledDelegate!=null&&pEventSinkHelper.m_OnTestWriteDisabledDelegate.Equals(a))
+						if(pEventSinkHelper.m_OnTestWriteDisabledDelegate!=null&&pEventSinkHelper.m_OnTestWriteDisabledDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(pEventSinkHelper.m_dwCookie);
@@ -213,7 +213,7 @@ namespace MisaFen.StarBurnX
 		}
 
 		public void add_OnCloseSessionBegin(
-			IAudioBurnerEvents_OnCloseSessionBeginEventHandler a)
+			IAudioBurnerEvents_OnCloseSessionBeginEventHandler handler)
 		{
 			lock(this)
 			{
@@ -227,14 +227,14 @@ namespace MisaFen.StarBurnX
 					pEventSinkHelper,
 					out dwCookie);
 				pEventSinkHelper.m_dwCookie=dwCookie;
-				pEventSinkHelper.m_OnCloseSessionBeginDelegate=a;
+				pEventSinkHelper.m_OnCloseSessionBeginDelegate=handler;
 				m_aEventSinkHelpers.Add(pEventSinkHelper);
 			}
 			return;
 		}
 
 		public void remove_OnCloseSessionBegin(
-			IAudioBurnerEvents_OnCloseSessionBeginEventHandler a)
+			IAudioBurnerEvents_OnCloseSessionBeginEventHandler handler)
 		{
 			lock(this)
 			{
@@ -244,7 +244,7 @@ namespace MisaFen.StarBurnX
 					for (int i=0; i<nCount; i++)
 					{
 						IAudioBurnerEvents_SinkHelper pEventSinkHelper=(IAudioBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if(pEventSinkHelper.m_OnCloseSessionBeginDelegate!=null&&pEventSinkHelper.m_OnCloseSessionBeginDelegate.Equals(a))
+						if(pEventSinkHelper.m_OnCloseSessionBeginDelegate!=null&&pEventSinkHelper.m_OnCloseSessionBeginDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(pEventSinkHelper.m_dwCookie);
@@ -263,7 +263,7 @@ namespace MisaFen.StarBurnX
 		}
 
 		public void add_OnCloseSessionEnd(
-			IAudioBurnerEvents_OnCloseSessionEndEventHandler a)
+			IAudioBurnerEvents_OnCloseSessionEndEventHandler handler)
 		{
 			lock(this)
 			{
@@ -277,14 +277,14 @@ namespace MisaFen.StarBurnX
 					pEventSinkHelper,
 					out dwCookie);
 				pEventSinkHelper.m_dwCookie=dwCookie;
-				pEventSinkHelper.m_OnCloseSessionEndDelegate=a;
+				pEventSinkHelper.m_OnCloseSessionEndDelegate=handler;
 				m_aEventSinkHelpers.Add(pEventSinkHelper);
 			}
 			return;
 		}
 
 		public void remove_OnCloseSessionEnd(
-			IAudioBurnerEvents_OnCloseSessionEndEventHandler a)
+			IAudioBurnerEvents_OnCloseSessionEndEventHandler handler)
 		{
 			lock(this)
 			{
@@ -294,7 +294,7 @@ namespace MisaFen.StarBurnX
 					for (int i=0; i<nCount; i++)
 					{
 						IAudioBurnerEvents_SinkHelper pEventSinkHelper=(IAudioBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if(pEventSinkHelper.m_OnCloseSessionEndDelegate!=null&&pEventSinkHelper.m_OnCloseSessionEndDelegate.Equals(a))
+						if(pEventSinkHelper.m_OnCloseSessionEndDelegate!=null&&pEventSinkHelper.m_OnCloseSessionEndDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(pEventSinkHelper.m_dwCookie);
@@ -313,7 +313,7 @@ namespace MisaFen.StarBurnX
 		}
 
 		public void add_OnBufferUnderrun(
-			IAudioBurnerEvents_OnBufferUnderrunEventHandler a)
+			IAudioBurnerEvents_OnBufferUnderrunEventHandler handler)
 		{
 			lock(this)
 			{
@@ -327,14 +327,14 @@ namespace MisaFen.StarBurnX
 					pEventSinkHelper,
 					out dwCookie);
 				pEventSinkHelper.m_dwCookie=dwCookie;
-				pEventSinkHelper.m_OnBufferUnderrunDelegate=a;
+				pEventSinkHelper.m_OnBufferUnderrunDelegate=handler;
 				m_aEventSinkHelpers.Add(pEventSinkHelper);
 			}
 			return;
 		}
 
 		public void remove_OnBufferUnderrun(
-			IAudioBurnerEvents_OnBufferUnderrunEventHandler a)
+			IAudioBurnerEvents_OnBufferUnderrunEventHandler handler)
 		{
 			lock(this)
 			{
@@ -344,7 +344,7 @@ namespace MisaFen.StarBurnX
 					for (int i=0; i<nCount; i++)
 					{
 						IAudioBurnerEvents_SinkHelper pEventSinkHelper=(IAudioBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if(pEventSinkHelper.m_OnBufferUnderrunDelegate!=null&&pEventSinkHelper.m_OnBufferUnderrunDelegate.Equals(a))
+						if(pEventSinkHelper.m_OnBufferUnderrunDelegate!=null&&pEventSinkHelper.m_OnBufferUnderrunDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(pEventSinkHelper.m_dwCookie);
@@ -363,7 +363,7 @@ namespace MisaFen.StarBurnX
 		}
 
 		public void add_OnTrackWriteBegin(
-			IAudioBurnerEvents_OnTrackWriteBeginEventHandler a)
+			IAudioBurnerEvents_OnTrackWriteBeginEventHandler handler)
 		{
 			lock(this)
 			{
@@ -377,7 +377,7 @@ namespace MisaFen.StarBurnX
 					pEventSinkHelper,
 					out dwCookie);
 				pEventSinkHelper.m_dwCookie=dwCookie;
-				pEventSinkHelper.m_OnTrackWriteBeginDelegate=a;
+				pEventSinkHelper.m_OnTrackWriteBeginDelegate=handler;
 				m_aEventSinkHelpers.Add(pEventSinkHelper);
 			}
 			return;
@@ -388,7 +388,7 @@ namespace MisaFen.StarBurnX
 		/// connection point is released only when it held the last sink.
 		/// </summary>
 		public void remove_OnTrackWriteBegin(
-			IAudioBurnerEvents_OnTrackWriteBeginEventHandler a)
+			IAudioBurnerEvents_OnTrackWriteBeginEventHandler handler)
 		{
 			lock(this)
 			{
@@ -398,7 +398,7 @@ namespace MisaFen.StarBurnX
 					for (int i=0; i<nCount; i++)
 					{
 						IAudioBurnerEvents_SinkHelper pEventSinkHelper=(IAudioBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if(pEventSinkHelper.m_OnTrackWriteBeginDelegate!=null&&pEventSinkHelper.m_OnTrackWriteBeginDelegate.Equals(a))
+						if(pEventSinkHelper.m_OnTrackWriteBeginDelegate!=null&&pEventSinkHelper.m_OnTrackWriteBeginDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(pEventSinkHelper.m_dwCookie);

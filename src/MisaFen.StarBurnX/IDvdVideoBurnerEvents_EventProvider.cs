@@ -52,7 +52,7 @@ namespace MisaFen.StarBurnX
         /// handler. Adding the same handler twice gives two connections, two calls per event, and
         /// needs two removals.
         /// </summary>
-        public void add_OnVerify(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnVerifyEventHandler Sink)
+        public void add_OnVerify(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnVerifyEventHandler handler)
         {
             lock (this)
             {
@@ -70,7 +70,7 @@ namespace MisaFen.StarBurnX
                 spSinkHelper.m_dwCookie = dwCookie;
                 // The handler is attached after Advise, so an event raised in between reaches a
                 // helper with no handler yet.
-                spSinkHelper.m_OnVerifyDelegate += Sink;
+                spSinkHelper.m_OnVerifyDelegate += handler;
 
                 m_aEventSinkHelpers.Add(spSinkHelper);
             }
@@ -81,7 +81,7 @@ namespace MisaFen.StarBurnX
         /// Matches on delegate equality and detaches only the first matching connection. A handler
         /// that was never added changes nothing.
         /// </summary>
-        public void remove_OnVerify(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnVerifyEventHandler Sink)
+        public void remove_OnVerify(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnVerifyEventHandler handler)
         {
             lock (this)
             {
@@ -93,13 +93,13 @@ namespace MisaFen.StarBurnX
                     // Each helper holds one event's delegate, so the null test skips helpers
                     // created for other events.
                     if( spSinkHelper.m_OnVerifyDelegate != null && 
-                        spSinkHelper.m_OnVerifyDelegate.Equals(Sink) == true )
+                        spSinkHelper.m_OnVerifyDelegate.Equals(handler) == true )
                     {
                         // The list shrinks inside the loop; the break below stops the loop from
                         // reading past its new end.
                         m_aEventSinkHelpers.RemoveAt(i);
                         
-                        spSinkHelper.m_OnVerifyDelegate -= Sink;
+                        spSinkHelper.m_OnVerifyDelegate -= handler;
                         m_ConnectionPoint.Unadvise(spSinkHelper.m_dwCookie);
 
                         // cEventSinks is the count before RemoveAt, so 1 means no sinks remain.
@@ -119,7 +119,7 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// Same pattern as add_OnVerify, for the session-close-end handler.
         /// </summary>
-        public void add_OnCloseSessionEnd(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnCloseSessionEndEventHandler Sink)
+        public void add_OnCloseSessionEnd(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnCloseSessionEndEventHandler handler)
         {
             lock (this)
             {
@@ -132,7 +132,7 @@ namespace MisaFen.StarBurnX
                 m_ConnectionPoint.Advise(spSinkHelper, out dwCookie);
                     
                 spSinkHelper.m_dwCookie = dwCookie;
-                spSinkHelper.m_OnCloseSessionEndDelegate += Sink;
+                spSinkHelper.m_OnCloseSessionEndDelegate += handler;
 
                 m_aEventSinkHelpers.Add(spSinkHelper);
             }
@@ -141,7 +141,7 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// Same matching and teardown as remove_OnVerify.
         /// </summary>
-        public void remove_OnCloseSessionEnd(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnCloseSessionEndEventHandler Sink)
+        public void remove_OnCloseSessionEnd(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnCloseSessionEndEventHandler handler)
         {
             lock (this)
             {
@@ -151,11 +151,11 @@ namespace MisaFen.StarBurnX
                 {
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = (MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if( spSinkHelper.m_OnCloseSessionEndDelegate != null && 
-                        spSinkHelper.m_OnCloseSessionEndDelegate.Equals(Sink) == true )
+                        spSinkHelper.m_OnCloseSessionEndDelegate.Equals(handler) == true )
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         
-                        spSinkHelper.m_OnCloseSessionEndDelegate -= Sink;
+                        spSinkHelper.m_OnCloseSessionEndDelegate -= handler;
                         m_ConnectionPoint.Unadvise(spSinkHelper.m_dwCookie);
 
                         if (cEventSinks == 1)
@@ -172,7 +172,7 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// Same pattern as add_OnVerify, for the session-close-begin handler.
         /// </summary>
-        public void add_OnCloseSessionBegin(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnCloseSessionBeginEventHandler Sink)
+        public void add_OnCloseSessionBegin(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnCloseSessionBeginEventHandler handler)
         {
             lock (this)
             {
@@ -185,7 +185,7 @@ namespace MisaFen.StarBurnX
                 m_ConnectionPoint.Advise(spSinkHelper, out dwCookie);
                     
                 spSinkHelper.m_dwCookie = dwCookie;
-                spSinkHelper.m_OnCloseSessionBeginDelegate += Sink;
+                spSinkHelper.m_OnCloseSessionBeginDelegate += handler;
 
                 m_aEventSinkHelpers.Add(spSinkHelper);
             }
@@ -194,7 +194,7 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// Same matching and teardown as remove_OnVerify.
         /// </summary>
-        public void remove_OnCloseSessionBegin(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnCloseSessionBeginEventHandler Sink)
+        public void remove_OnCloseSessionBegin(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnCloseSessionBeginEventHandler handler)
         {
             lock (this)
             {
@@ -204,11 +204,11 @@ namespace MisaFen.StarBurnX
                 {
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = (MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if( spSinkHelper.m_OnCloseSessionBeginDelegate != null && 
-                        spSinkHelper.m_OnCloseSessionBeginDelegate.Equals(Sink) == true )
+                        spSinkHelper.m_OnCloseSessionBeginDelegate.Equals(handler) == true )
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         
-                        spSinkHelper.m_OnCloseSessionBeginDelegate -= Sink;
+                        spSinkHelper.m_OnCloseSessionBeginDelegate -= handler;
                         m_ConnectionPoint.Unadvise(spSinkHelper.m_dwCookie);
 
                         if (cEventSinks == 1)
@@ -225,7 +225,7 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// Same pattern as add_OnVerify, for the padding handler.
         /// </summary>
-        public void add_OnPadding(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnPaddingEventHandler Sink)
+        public void add_OnPadding(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnPaddingEventHandler handler)
         {
             lock (this)
             {
@@ -238,7 +238,7 @@ namespace MisaFen.StarBurnX
                 m_ConnectionPoint.Advise(spSinkHelper, out dwCookie);
                     
                 spSinkHelper.m_dwCookie = dwCookie;
-                spSinkHelper.m_OnPaddingDelegate += Sink;
+                spSinkHelper.m_OnPaddingDelegate += handler;
 
                 m_aEventSinkHelpers.Add(spSinkHelper);
             }
@@ -247,7 +247,7 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// Same matching and teardown as remove_OnVerify.
         /// </summary>
-        public void remove_OnPadding(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnPaddingEventHandler Sink)
+        public void remove_OnPadding(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnPaddingEventHandler handler)
         {
             lock (this)
             {
@@ -257,11 +257,11 @@ namespace MisaFen.StarBurnX
                 {
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = (MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if( spSinkHelper.m_OnPaddingDelegate != null && 
-                        spSinkHelper.m_OnPaddingDelegate.Equals(Sink) == true )
+                        spSinkHelper.m_OnPaddingDelegate.Equals(handler) == true )
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         
-                        spSinkHelper.m_OnPaddingDelegate -= Sink;
+                        spSinkHelper.m_OnPaddingDelegate -= handler;
                         m_ConnectionPoint.Unadvise(spSinkHelper.m_dwCookie);
 
                         if (cEventSinks == 1)
@@ -278,7 +278,7 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// Same pattern as add_OnVerify, for the test-write-disabled handler.
         /// </summary>
-        public void add_OnTestWriteDisabled(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnTestWriteDisabledEventHandler Sink)
+        public void add_OnTestWriteDisabled(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnTestWriteDisabledEventHandler handler)
         {
             lock (this)
             {
@@ -291,7 +291,7 @@ namespace MisaFen.StarBurnX
                 m_ConnectionPoint.Advise(spSinkHelper, out dwCookie);
                     
                 spSinkHelper.m_dwCookie = dwCookie;
-                spSinkHelper.m_OnTestWriteDisabledDelegate += Sink;
+                spSinkHelper.m_OnTestWriteDisabledDelegate += handler;
 
                 m_aEventSinkHelpers.Add(spSinkHelper);
             }
@@ -300,7 +300,7 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// Same matching and teardown as remove_OnVerify.
         /// </summary>
-        public void remove_OnTestWriteDisabled(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnTestWriteDisabledEventHandler Sink)
+        public void remove_OnTestWriteDisabled(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnTestWriteDisabledEventHandler handler)
         {
             lock (this)
             {
@@ -310,11 +310,11 @@ namespace MisaFen.StarBurnX
                 {
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = (MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if( spSinkHelper.m_OnTestWriteDisabledDelegate != null && 
-                        spSinkHelper.m_OnTestWriteDisabledDelegate.Equals(Sink) == true )
+                        spSinkHelper.m_OnTestWriteDisabledDelegate.Equals(handler) == true )
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         
-                        spSinkHelper.m_OnTestWriteDisabledDelegate -= Sink;
+                        spSinkHelper.m_OnTestWriteDisabledDelegate -= handler;
                         m_ConnectionPoint.Unadvise(spSinkHelper.m_dwCookie);
 
                         if (cEventSinks == 1)
@@ -331,7 +331,7 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// Same pattern as add_OnVerify, for the buffer handler.
         /// </summary>
-        public void add_OnBuffer(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnBufferEventHandler Sink)
+        public void add_OnBuffer(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnBufferEventHandler handler)
         {
             lock (this)
             {
@@ -344,7 +344,7 @@ namespace MisaFen.StarBurnX
                 m_ConnectionPoint.Advise(spSinkHelper, out dwCookie);
                     
                 spSinkHelper.m_dwCookie = dwCookie;
-                spSinkHelper.m_OnBufferDelegate += Sink;
+                spSinkHelper.m_OnBufferDelegate += handler;
 
                 m_aEventSinkHelpers.Add(spSinkHelper);
             }
@@ -353,7 +353,7 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// Same matching and teardown as remove_OnVerify.
         /// </summary>
-        public void remove_OnBuffer(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnBufferEventHandler Sink)
+        public void remove_OnBuffer(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnBufferEventHandler handler)
         {
             lock (this)
             {
@@ -363,11 +363,11 @@ namespace MisaFen.StarBurnX
                 {
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = (MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if( spSinkHelper.m_OnBufferDelegate != null && 
-                        spSinkHelper.m_OnBufferDelegate.Equals(Sink) == true )
+                        spSinkHelper.m_OnBufferDelegate.Equals(handler) == true )
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         
-                        spSinkHelper.m_OnBufferDelegate -= Sink;
+                        spSinkHelper.m_OnBufferDelegate -= handler;
                         m_ConnectionPoint.Unadvise(spSinkHelper.m_dwCookie);
 
                         if (cEventSinks == 1)
@@ -384,7 +384,7 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// Same pattern as add_OnVerify, for the progress handler.
         /// </summary>
-        public void add_OnProgress(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnProgressEventHandler Sink)
+        public void add_OnProgress(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnProgressEventHandler handler)
         {
             lock (this)
             {
@@ -397,7 +397,7 @@ namespace MisaFen.StarBurnX
                 m_ConnectionPoint.Advise(spSinkHelper, out dwCookie);
                     
                 spSinkHelper.m_dwCookie = dwCookie;
-                spSinkHelper.m_OnProgressDelegate += Sink;
+                spSinkHelper.m_OnProgressDelegate += handler;
 
                 m_aEventSinkHelpers.Add(spSinkHelper);
             }
@@ -406,7 +406,7 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// Same matching and teardown as remove_OnVerify.
         /// </summary>
-        public void remove_OnProgress(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnProgressEventHandler Sink)
+        public void remove_OnProgress(MisaFen.StarBurnX.IDvdVideoBurnerEvents_OnProgressEventHandler handler)
         {
             lock (this)
             {
@@ -416,11 +416,11 @@ namespace MisaFen.StarBurnX
                 {
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = (MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if( spSinkHelper.m_OnProgressDelegate != null && 
-                        spSinkHelper.m_OnProgressDelegate.Equals(Sink) == true )
+                        spSinkHelper.m_OnProgressDelegate.Equals(handler) == true )
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         
-                        spSinkHelper.m_OnProgressDelegate -= Sink;
+                        spSinkHelper.m_OnProgressDelegate -= handler;
                         m_ConnectionPoint.Unadvise(spSinkHelper.m_dwCookie);
 
                         if (cEventSinks == 1)

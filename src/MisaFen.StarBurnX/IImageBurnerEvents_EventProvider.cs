@@ -43,7 +43,7 @@ namespace MisaFen.StarBurnX
             // IID of the outgoing interface this provider subscribes to. It must match the
             // interface the sink helpers implement, or FindConnectionPoint fails and no handler
             // can be added.
-            Guid aCponIID = new Guid(
+            Guid aConnectionPointIID = new Guid(
                 new byte[] {
                     0xaf, 0x48, 0x71, 0xa1, 0x6a, 0x9a, 0xd9, 0x43,
                     0xbf, 0xde, 0xbd, 0xb6, 0x46, 0xd5, 0x2a, 0xd7
@@ -51,7 +51,7 @@ namespace MisaFen.StarBurnX
                 });
 
             ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(
-                ref aCponIID, out aConnectionPoint);
+                ref aConnectionPointIID, out aConnectionPoint);
 
             // Init runs under the caller's lock. If the container has been collected, Target is
             // null and the call above throws before either field is set, so the provider stays

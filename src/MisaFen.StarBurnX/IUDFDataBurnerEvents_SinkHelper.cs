@@ -32,11 +32,11 @@ namespace MisaFen.StarBurnX
         public IUDFDataBurnerEvents_OnCloseSessionEndEventHandler m_OnCloseSessionEndDelegate = null;
         public IUDFDataBurnerEvents_OnBufferUnderrunEventHandler m_OnBufferUnderrunDelegate = null;
 
-        public void OnProgress(int Addr, int ActionETA)
+        public void OnProgress(int Percent, int ActionETA)
         {
             if (this.m_OnProgressDelegate != null)
             {
-                m_OnProgressDelegate(Addr, ActionETA);
+                m_OnProgressDelegate(Percent, ActionETA);
                 return;
             }
 
@@ -53,36 +53,36 @@ namespace MisaFen.StarBurnX
         }
 
         /// <summary>
-        /// With no handler, the result is the enum's zero value and NewName is left as the source
-        /// passed it.
+        /// With no handler, the result is the enum's zero value and AddingFileName is left as the
+        /// source passed it.
         /// </summary>
-        public STARBURN_NAME_COLLISION_SOLUTION OnNameCollision(String ItemInProgress, String CollidingName, ref String NewName)
+        public STARBURN_NAME_COLLISION_SOLUTION OnNameCollision(String ExistingFilePath, String AddingFilePath, ref String AddingFileName)
         {
             if (this.m_OnNameCollisionDelegate != null)
-                return m_OnNameCollisionDelegate(ItemInProgress, CollidingName, ref NewName);
+                return m_OnNameCollisionDelegate(ExistingFilePath, AddingFilePath, ref AddingFileName);
 
             return default(STARBURN_NAME_COLLISION_SOLUTION);
         }
 
         /// <summary>
-        /// Disable is passed by reference so a handler can change the flag the source reads back.
-        /// With no handler, it is returned unchanged.
+        /// CancelBurning is passed by reference so a handler can change the flag the source reads
+        /// back. With no handler, it is returned unchanged.
         /// </summary>
-        public void OnTestWriteDisabled(ref bool Disable)
+        public void OnTestWriteDisabled(ref bool CancelBurning)
         {
             if (this.m_OnTestWriteDisabledDelegate != null)
             {
-                m_OnTestWriteDisabledDelegate(ref Disable);
+                m_OnTestWriteDisabledDelegate(ref CancelBurning);
                 return;
             }
 
         }
 
-        public void OnVerify(int Sect, int ActionETA)
+        public void OnVerify(int Percent, int ActionETA)
         {
             if (this.m_OnVerifyDelegate != null)
             {
-                m_OnVerifyDelegate(Sect, ActionETA);
+                m_OnVerifyDelegate(Percent, ActionETA);
                 return;
             }
 

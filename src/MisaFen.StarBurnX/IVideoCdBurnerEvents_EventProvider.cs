@@ -36,7 +36,7 @@ namespace MisaFen.StarBurnX
 		}
 
 		public void add_OnProgress(
-			IVideoCdBurnerEvents_OnProgressEventHandler a)
+			IVideoCdBurnerEvents_OnProgressEventHandler handler)
 		{
 			// The lock keeps the connection point and the sink list consistent across add_ and
 			// remove_.
@@ -53,14 +53,14 @@ namespace MisaFen.StarBurnX
 					pEventSinkHelper,
 					out dwCookie);
 				pEventSinkHelper.m_dwCookie=dwCookie;
-				pEventSinkHelper.m_OnProgressDelegate=a;
+				pEventSinkHelper.m_OnProgressDelegate=handler;
 				m_aEventSinkHelpers.Add(pEventSinkHelper);
 			}
 			return;
 		}
 
 		public void remove_OnProgress(
-			IVideoCdBurnerEvents_OnProgressEventHandler a)
+			IVideoCdBurnerEvents_OnProgressEventHandler handler)
 		{
 			lock(this)
 			{
@@ -72,7 +72,7 @@ namespace MisaFen.StarBurnX
 					for (int i=0; i<nCount; i++)
 					{
 						IVideoCdBurnerEvents_SinkHelper pEventSinkHelper=(IVideoCdBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if(pEventSinkHelper.m_OnProgressDelegate!=null&&pEventSinkHelper.m_OnProgressDelegate.Equals(a))
+						if(pEventSinkHelper.m_OnProgressDelegate!=null&&pEventSinkHelper.m_OnProgressDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(pEventSinkHelper.m_dwCookie);
@@ -93,7 +93,7 @@ namespace MisaFen.StarBurnX
 		}
 
 		public void add_OnBuffer(
-			IVideoCdBurnerEvents_OnBufferEventHandler a)
+			IVideoCdBurnerEvents_OnBufferEventHandler handler)
 		{
 			lock(this)
 			{
@@ -107,14 +107,14 @@ namespace MisaFen.StarBurnX
 					pEventSinkHelper,
 					out dwCookie);
 				pEventSinkHelper.m_dwCookie=dwCookie;
-				pEventSinkHelper.m_OnBufferDelegate=a;
+				pEventSinkHelper.m_OnBufferDelegate=handler;
 				m_aEventSinkHelpers.Add(pEventSinkHelper);
 			}
 			return;
 		}
 
 		public void remove_OnBuffer(
-			IVideoCdBurnerEvents_OnBufferEventHandler a)
+			IVideoCdBurnerEvents_OnBufferEventHandler handler)
 		{
 			lock(this)
 			{
@@ -124,7 +124,7 @@ namespace MisaFen.StarBurnX
 					for (int i=0; i<nCount; i++)
 					{
 						IVideoCdBurnerEvents_SinkHelper pEventSinkHelper=(IVideoCdBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if(pEventSinkHelper.m_OnBufferDelegate!=null&&pEventSinkHelper.m_OnBufferDelegate.Equals(a))
+						if(pEventSinkHelper.m_OnBufferDelegate!=null&&pEventSinkHelper.m_OnBufferDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(pEventSinkHelper.m_dwCookie);
@@ -143,7 +143,7 @@ namespace MisaFen.StarBurnX
 		}
 
 		public void add_OnTestWriteDisabled(
-			IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler a)
+			IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler handler)
 		{
 			lock(this)
 			{
@@ -157,14 +157,14 @@ namespace MisaFen.StarBurnX
 					pEventSinkHelper,
 					out dwCookie);
 				pEventSinkHelper.m_dwCookie=dwCookie;
-				pEventSinkHelper.m_OnTestWriteDisabledDelegate=a;
+				pEventSinkHelper.m_OnTestWriteDisabledDelegate=handler;
 				m_aEventSinkHelpers.Add(pEventSinkHelper);
 			}
 			return;
 		}
 
 		public void remove_OnTestWriteDisabled(
-			IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler a)
+			IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler handler)
 		{
 			lock(this)
 			{
@@ -174,7 +174,7 @@ namespace MisaFen.StarBurnX
 					for (int i=0; i<nCount; i++)
 					{
 						IVideoCdBurnerEvents_SinkHelper pEventSinkHelper=(IVideoCdBurnerEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if(pEventSinkHelper.m_OnTestWriteDisabledDelegate!=null&&pEventSinkHelper.m_OnTestWriteDisabledDelegate.Equals(a))
+						if(pEventSinkHelper.m_OnTestWriteDisabledDelegate!=null&&pEventSinkHelper.m_OnTestWriteDisabledDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(pEventSinkHelper.m_dwCookie);
