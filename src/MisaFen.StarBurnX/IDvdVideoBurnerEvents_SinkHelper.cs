@@ -29,9 +29,9 @@ namespace MisaFen.StarBurnX {
         /// </summary>
         public int m_dwCookie;
 
-        public void OnVerify(int part, int progress) {
+        public void OnVerify(int percent, int timeRemaining) {
             if (this.m_OnVerifyDelegate != null) {
-                this.m_OnVerifyDelegate(part, progress);
+                this.m_OnVerifyDelegate(percent, timeRemaining);
             }
         }
 
@@ -47,31 +47,31 @@ namespace MisaFen.StarBurnX {
             }
         }
 
-        public void OnPadding(int part, int progress) {
+        public void OnPadding(int percent, int timeRemaining) {
             if (this.m_OnPaddingDelegate != null) {
-                this.m_OnPaddingDelegate(part, progress);
+                this.m_OnPaddingDelegate(percent, timeRemaining);
             }
         }
 
         /// <summary>
-        /// Because of ref, a handler can change testWriteDisabled and the new value goes back to
+        /// Because of ref, a handler can change cancelBurning and the new value goes back to
         /// the caller. With no handler set, the value is returned unchanged.
         /// </summary>
-        public void OnTestWriteDisabled(ref bool testWriteDisabled) {
+        public void OnTestWriteDisabled(ref bool cancelBurning) {
             if (this.m_OnTestWriteDisabledDelegate != null) {
-                this.m_OnTestWriteDisabledDelegate(ref testWriteDisabled);
+                this.m_OnTestWriteDisabledDelegate(ref cancelBurning);
             }
         }
 
-        public void OnBuffer(int filePos) {
+        public void OnBuffer(int percent) {
             if (this.m_OnBufferDelegate != null) {
-                this.m_OnBufferDelegate(filePos);
+                this.m_OnBufferDelegate(percent);
             }
         }
 
-        public void OnProgress(int part, int progress) {
+        public void OnProgress(int percent, int timeRemaining) {
             if (this.m_OnProgressDelegate != null) {
-                this.m_OnProgressDelegate(part, progress);
+                this.m_OnProgressDelegate(percent, timeRemaining);
             }
         }
 
