@@ -4,6 +4,68 @@ using System.Runtime.InteropServices;
 
 namespace MisaFen.StarBurnX
 {
+	/// <summary>
+	/// One sink per subscribed handler. Only one of its three delegate fields is set, and calls for
+	/// the others are ignored.
+	/// </summary>
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ClassInterface(ClassInterfaceType.None)]
+	public sealed class IVideoCdBurnerEvents_SinkHelper:IVideoCdBurnerEvents
+	{
+		public IVideoCdBurnerEvents_OnProgressEventHandler m_OnProgressDelegate;
+		public IVideoCdBurnerEvents_OnBufferEventHandler m_OnBufferDelegate;
+		public IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler m_OnTestWriteDisabledDelegate;
+		/// <summary>
+		/// Cookie from Advise. Unadvise detaches this sink with it, and it is zero until then.
+		/// </summary>
+		public int m_dwCookie;
+
+		public void OnProgress(
+			int nPercent,
+			int nTimeRemaining)
+		{
+			if(m_OnProgressDelegate!=null)
+			{
+				m_OnProgressDelegate(
+					nPercent,
+					nTimeRemaining);
+			}
+			return;
+		}
+
+		public void OnBuffer(
+			int nPercent)
+		{
+			if(m_OnBufferDelegate!=null)
+			{
+				m_OnBufferDelegate(nPercent);
+			}
+			return;
+		}
+
+		/// <summary>
+		/// The flag is passed by reference, so the handler's value goes back to the component.
+		/// </summary>
+		public void OnTestWriteDisabled(
+			ref Boolean bCancelBurning)
+		{
+			if(m_OnTestWriteDisabledDelegate!=null)
+			{
+				m_OnTestWriteDisabledDelegate(ref bCancelBurning);
+			}
+			return;
+		}
+
+		internal IVideoCdBurnerEvents_SinkHelper()
+		{
+			m_dwCookie=0;
+			m_OnProgressDelegate=null;
+			m_OnBufferDelegate=null;
+			m_OnTestWriteDisabledDelegate=null;
+			return;
+		}
+	}
+
 	internal sealed partial class IVideoCdBurnerEvents_EventProvider:
 		IVideoCdBurnerEvents_Event,
 		IDisposable
