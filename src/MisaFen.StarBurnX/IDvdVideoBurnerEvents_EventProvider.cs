@@ -33,14 +33,14 @@ namespace MisaFen.StarBurnX
         /// </summary>
         private void Init()
         {
-            win::UCOMIConnectionPoint tmp;
+            win::UCOMIConnectionPoint connectionPoint;
             Guid EventsId = new Guid
                 (new byte[] { 0x44, 0x90, 0x98, 0x2e, 0xbd, 0xba, 0xc8, 0x46, 0x8d, 0xe4, 0x32, 0xf7, 0x4c, 0x50, 0x33, 0x57 });
             
             // Find the connection point associated with the events IID.
-            m_ConnectionPointContainer.FindConnectionPoint(ref EventsId, out tmp);
+            m_ConnectionPointContainer.FindConnectionPoint(ref EventsId, out connectionPoint);
             
-            m_ConnectionPoint = (win::UCOMIConnectionPoint)tmp;
+            m_ConnectionPoint = (win::UCOMIConnectionPoint)connectionPoint;
 
             // Init only runs while m_ConnectionPoint is null, and the list is null at those times
             // too, so no registered sink is dropped here.
@@ -56,7 +56,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
-                if (m_ConnectionPoint == (win::UCOMIConnectionPoint)null) Init();
+                if (m_ConnectionPoint == null) Init();
 
                 MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = new
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper();
@@ -123,7 +123,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
-                if (m_ConnectionPoint == (win::UCOMIConnectionPoint)null) Init();
+                if (m_ConnectionPoint == null) Init();
 
                 MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = new
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper();
@@ -176,7 +176,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
-                if (m_ConnectionPoint == (win::UCOMIConnectionPoint)null) Init();
+                if (m_ConnectionPoint == null) Init();
 
                 MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = new
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper();
@@ -229,7 +229,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
-                if (m_ConnectionPoint == (win::UCOMIConnectionPoint)null) Init();
+                if (m_ConnectionPoint == null) Init();
 
                 MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = new
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper();
@@ -282,7 +282,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
-                if (m_ConnectionPoint == (win::UCOMIConnectionPoint)null) Init();
+                if (m_ConnectionPoint == null) Init();
 
                 MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = new
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper();
@@ -335,7 +335,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
-                if (m_ConnectionPoint == (win::UCOMIConnectionPoint)null) Init();
+                if (m_ConnectionPoint == null) Init();
 
                 MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = new
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper();
@@ -388,7 +388,7 @@ namespace MisaFen.StarBurnX
         {
             lock (this)
             {
-                if (m_ConnectionPoint == (win::UCOMIConnectionPoint)null) Init();
+                if (m_ConnectionPoint == null) Init();
 
                 MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper spSinkHelper = new
                     MisaFen.StarBurnX.IDvdVideoBurnerEvents_SinkHelper();
