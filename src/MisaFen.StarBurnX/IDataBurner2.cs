@@ -117,7 +117,7 @@ namespace MisaFen.StarBurnX
         /// </summary>
         [PreserveSig()]
         [DispId(3)]
-        STARBURN_NAME_COLLISION_SOLUTION OnNameCollision([In()] [MarshalAs(UnmanagedType.BStr)] string StrTargetFilePath, [In()] [MarshalAs(UnmanagedType.BStr)] string strFinalPossibleFilePath, [In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string strFinalSelectedFilePath);
+        STARBURN_NAME_COLLISION_SOLUTION OnNameCollision([In()] [MarshalAs(UnmanagedType.BStr)] string strTargetFilePath, [In()] [MarshalAs(UnmanagedType.BStr)] string strFinalPossibleFilePath, [In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string strFinalSelectedFilePath);
         
         [PreserveSig()]
         [DispId(4)]
@@ -151,7 +151,7 @@ namespace MisaFen.StarBurnX
     public delegate void IDataBurnerEvents_OnBufferEventHandler([In()] int percentComplete);
     
     [ComVisible(false)]
-    public delegate STARBURN_NAME_COLLISION_SOLUTION IDataBurnerEvents_OnNameCollisionEventHandler([In()] [MarshalAs(UnmanagedType.BStr)] string StrTargetFilePath, [In()] [MarshalAs(UnmanagedType.BStr)] string strFinalPossibleFilePath, [In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string strFinalSelectedFilePath);
+    public delegate STARBURN_NAME_COLLISION_SOLUTION IDataBurnerEvents_OnNameCollisionEventHandler([In()] [MarshalAs(UnmanagedType.BStr)] string strTargetFilePath, [In()] [MarshalAs(UnmanagedType.BStr)] string strFinalPossibleFilePath, [In()] [Out()] [MarshalAs(UnmanagedType.BStr)] ref string strFinalSelectedFilePath);
     
     [ComVisible(false)]
     public delegate void IDataBurnerEvents_OnTestWriteDisabledEventHandler([In()] [Out()] ref bool stopSession);

@@ -70,10 +70,10 @@ namespace MisaFen.StarBurnX
         /// <summary>
         /// A handler's result and any change to strFinalSelectedFilePath go back to the COM caller.
         /// </summary>
-        public STARBURN_NAME_COLLISION_SOLUTION OnNameCollision(string StrTargetFilePath, string strFinalPossibleFilePath, ref string strFinalSelectedFilePath)
+        public STARBURN_NAME_COLLISION_SOLUTION OnNameCollision(string strTargetFilePath, string strFinalPossibleFilePath, ref string strFinalSelectedFilePath)
         {
             if (m_OnNameCollisionDelegate != null)
-                return (STARBURN_NAME_COLLISION_SOLUTION)m_OnNameCollisionDelegate(StrTargetFilePath, strFinalPossibleFilePath, ref strFinalSelectedFilePath);
+                return (STARBURN_NAME_COLLISION_SOLUTION)m_OnNameCollisionDelegate(strTargetFilePath, strFinalPossibleFilePath, ref strFinalSelectedFilePath);
 
             // With no handler, this returns the enum's zero value and leaves
             // strFinalSelectedFilePath as received.
